@@ -46,7 +46,7 @@ namespace ExamUi
 
             // The answer-check button is offered only in practice mode. In exam mode, answers are
             // revealed only through the review mode.
-            if (examMode == ExamMode.考试模式)
+            if (examMode == ExamMode.KS)
                 pnlSubmit.Visible = false;
             else
                 pnlSubmit.Visible = true;
@@ -81,25 +81,25 @@ namespace ExamUi
         {
             switch (this.examMode)
             {
-                case ExamMode.考试模式:
+                case ExamMode.KS:
                     switch (this.mode)
                     {
-                        case TestMode.交卷:
-                        case TestMode.重做:
+                        case TestMode.newdo:
+                        case TestMode.redo:
                             btnDesc.Enabled = false;
                             btnMemo.Enabled = false;
                             pbIsRight.Visible = false;
                             lblErrInfo.Visible = false;
                             btnTrans.Enabled = false;
                             break;
-                        case TestMode.察看答卷:
+                        case TestMode.review:
                             btnDesc.Enabled = true;
                             btnMemo.Enabled = true;
                             btnTrans.Enabled = true;
                             break;
                     }
                     break;
-                case ExamMode.练习模式:
+                case ExamMode.XL:
                     break;
             }
         }
@@ -197,8 +197,8 @@ namespace ExamUi
             // review mode shows the marked-up answer instead.
             switch (mode)
             {
-                case TestMode.重做:
-                case TestMode.交卷:
+                case TestMode.redo:
+                case TestMode.newdo:
                     // A char value of 0 means the question has not been answered, so no radio
                     // button is checked.
                     if (QList[index].UserAnswer != 0)
@@ -227,7 +227,7 @@ namespace ExamUi
                         }
                     }
                     break;
-                case TestMode.察看答卷:
+                case TestMode.review:
                     ViewAnswer(index);
                     btnDesc.Text = "查看解析";
                     btnDesc.Tag = 1;
@@ -516,6 +516,7 @@ namespace ExamUi
                 if (this.currentPidIndex < PList.Count - 1)
                 {
                     this.currentPidIndex++;
+                    this.currentQidIndex = 0;
                     LoadPassage(this.currentPidIndex);
                 }
             }

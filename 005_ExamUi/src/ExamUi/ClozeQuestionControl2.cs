@@ -1,6 +1,5 @@
 namespace ExamUi
 {
-    using AxWMPLib;
     using CommonCtrlEx;
     using CommonLib;
     using CSharpWin;
@@ -136,6 +135,7 @@ namespace ExamUi
                 if (this.currentPidIndex < (this.PList.Count - 1))
                 {
                     this.currentPidIndex++;
+                    this.currentQidIndex = 0;
                     this.LoadPassage(this.currentPidIndex);
                 }
             }
@@ -805,7 +805,7 @@ namespace ExamUi
         private void ClozeQuestionControl2_Load(object sender, EventArgs e)
         {
             // The "查看答案" button is hidden in sequential exams (顺序考试).
-            if (this.examMode == ExamMode.顺序考试)
+            if (this.examMode == ExamMode.KS)
             {
                 this.pnlSubmit.Visible = false;
             }
@@ -924,8 +924,8 @@ namespace ExamUi
             }
             switch (this.mode)
             {
-                case TestMode.自由练习:
-                case TestMode.模拟考:
+                case TestMode.newdo:
+                case TestMode.redo:
                     // '\0' marks an unanswered question, so no radio button is checked. Any value
                     // other than 'A'–'D' also leaves all four unchecked.
                     if (this.QList[index].UserAnswer != '\0')
@@ -952,7 +952,7 @@ namespace ExamUi
                 // In review mode the radio buttons are hidden and the choices are coloured
                 // instead. The explanation button is reset so its next click shows the
                 // explanation.
-                case TestMode.查看试题:
+                case TestMode.review:
                     this.ViewAnswer(index);
                     this.btnDesc.Text = "查看解析";
                     this.btnDesc.Tag = 1;
@@ -979,11 +979,11 @@ namespace ExamUi
             // the designer defaults remain.
             switch (this.examMode)
             {
-                case ExamMode.顺序考试:
+                case ExamMode.KS:
                     switch (this.mode)
                     {
-                        case TestMode.自由练习:
-                        case TestMode.模拟考:
+                        case TestMode.newdo:
+                        case TestMode.redo:
                             this.btnDesc.Enabled = false;
                             this.btnMemo.Enabled = false;
                             this.pbIsRight.Visible = false;
@@ -991,7 +991,7 @@ namespace ExamUi
                             this.btnTrans.Enabled = false;
                             break;
 
-                        case TestMode.查看试题:
+                        case TestMode.review:
                             this.btnDesc.Enabled = true;
                             this.btnMemo.Enabled = true;
                             this.btnTrans.Enabled = true;
@@ -999,7 +999,7 @@ namespace ExamUi
                     }
                     return;
 
-                case ExamMode.集中考试:
+                case ExamMode.XL:
                     break;
 
                 default:

@@ -129,7 +129,7 @@ namespace ExamUi
                         lvi.Text = "判断对错";
                         // The displayed number is the passage index times seven plus the position
                         // inside it, counted from 16. For example, passage 1, question 2 shows
-                        // 1*7+2+16 = 25. The same formula is used for the next section.
+                        // 1*7+2+16 = 25. The next section counts eight a passage from 23.
                         lvi.SubItems.Add((i * 7 + j + 16).ToString());
                         if (qt.UserAnswer != 0)
                         {
@@ -153,7 +153,7 @@ namespace ExamUi
                     {
                         ListViewItem lvi = new ListViewItem();
                         lvi.Text = "概意完句";
-                        lvi.SubItems.Add((i * 7 + j + 16).ToString());
+                        lvi.SubItems.Add((i * 8 + j + 23).ToString());
                         if (qt.UserAnswer != 0)
                         {
                             lvi.SubItems.Add("已做");

@@ -805,7 +805,7 @@ namespace ExamUi
 		private void PassageQuestionPanel_Load(object sender, EventArgs e)
 		{
 			// In 模拟 exam mode the answer cannot be revealed per question.
-			if (this.examMode == ExamMode.模拟)
+			if (this.examMode == ExamMode.KS)
 			{
 				this.pnlSubmit.Visible = false;
 			}
@@ -829,18 +829,18 @@ namespace ExamUi
 		{
 			switch (this.examMode)
 			{
-			case ExamMode.模拟:
+			case ExamMode.KS:
 				switch (this.TestMode)
 				{
-				case TestMode.模拟考试:
-				case TestMode.做题:
+				case TestMode.redo:
+				case TestMode.newdo:
 					this.btnDesc.Enabled = false;
 					this.btnMemo.Enabled = false;
 					this.pbIsRight.Visible = false;
 					this.lblErrInfo.Visible = false;
 					this.btnTrans.Enabled = false;
 					return;
-				case TestMode.查看答案:
+				case TestMode.review:
 					this.btnDesc.Enabled = true;
 					this.btnMemo.Enabled = true;
 					this.btnTrans.Enabled = true;
@@ -849,7 +849,7 @@ namespace ExamUi
 					return;
 				}
 				break;
-			case ExamMode.练习:
+			case ExamMode.XL:
 				break;
 			default:
 				return;
@@ -962,8 +962,8 @@ namespace ExamUi
 			// a saved answer needs to be restored.
 			switch (this.TestMode)
 			{
-			case TestMode.模拟考试:
-			case TestMode.做题:
+			case TestMode.redo:
+			case TestMode.newdo:
 				if (this.QList[index].UserAnswer != '\0')
 				{
 					switch (this.QList[index].UserAnswer)
@@ -993,7 +993,7 @@ namespace ExamUi
 				break;
 			// In review mode the answers are marked at once. btnDesc is reset to its "show" state
 			// because webMemo was cleared above.
-			case TestMode.查看答案:
+			case TestMode.review:
 				this.ViewAnswer(index);
 				this.btnDesc.Text = "查看解析";
 				this.btnDesc.Tag = 1;
