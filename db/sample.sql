@@ -8,9 +8,9 @@ INSERT INTO QType VALUES (6,'Q6','完形填空','从四个选项中选出最佳�
 
 INSERT INTO dbo_paper VALUES (1,'摸底测验');
 
-INSERT INTO dbo_Q1 VALUES (1,'The work is <u>hard</u>.','difficult','easy','quick','new','A','hard 意为“困难的”。');
-INSERT INTO dbo_Q1 VALUES (2,'He <u>began</u> at once.','stopped','started','waited','left','B','began 意为“开始”。');
-INSERT INTO dbo_Q1 VALUES (3,'It is <u>huge</u>.','small','old','large','cheap','C','huge 意为“巨大的”。');
+INSERT INTO dbo_Q1 VALUES (1,'The work is hard.','difficult','easy','quick','new','A','hard 意为“困难的”。');
+INSERT INTO dbo_Q1 VALUES (2,'He began at once.','stopped','started','waited','left','B','began 意为“开始”。');
+INSERT INTO dbo_Q1 VALUES (3,'It is huge.','small','old','large','cheap','C','huge 意为“巨大的”。');
 
 INSERT INTO dbo_Q2_Passage VALUES (1,'Tea','<p>Tea came to Europe in the 17th century. It is now drunk all over the world.</p>','茶在十七世纪传入欧洲。
 如今全世界都喝茶。');

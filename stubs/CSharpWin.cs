@@ -8,7 +8,11 @@ namespace CSharpWin
 {
     public class ButtonEx : Button
     {
-        public Color BaseColor { get; set; }
+        public Color BaseColor
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
     }
 
     public class RadioButtonEx : RadioButton

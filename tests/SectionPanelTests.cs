@@ -24,7 +24,7 @@ namespace Tests
             TestDb db = new TestDb();
             Paper paper = Ui.LoadPaper(db);
             VocabularyQuestionPanel c = Open<VocabularyQuestionPanel>(db, paper, 0, 2);
-            Assert.Equal("3. It is <u>huge</u>.", Ui.Text(c, "lblTitle"));
+            Assert.Equal("3. It is huge.", Ui.Text(c, "lblTitle"));
             Assert.Equal("[C] large", Ui.Text(c, "lbChC"));
             Ui.Click(c, "rbC");
             Assert.Equal('C', ((List<QInTest>)paper.PaperParts[0])[2].UserAnswer);

@@ -60,19 +60,19 @@ namespace XXJH
         // 启动计时器
         private void initTimer()
         {
-            // Guest and Student are timed; Tesher hides the time label and keeps the timer off;
+            // redo and newdo are timed; review hides the time label and keeps the timer off;
             // any other value changes nothing.
             switch (this.mode)
             {
-                case TestMode.Guest:
-                case TestMode.Student:
+                case TestMode.redo:
+                case TestMode.newdo:
                     startedDate = DateTime.Now;
                     tmpDate = startedDate;
                     this.lblTime.Text = "00:00:00";
                     this.timer1.Enabled = true;
                     this.timer1.Start();
                     break;
-                case TestMode.Tesher:
+                case TestMode.review:
                     this.lblTime.Visible = false;
                     timer1.Stop();
                     timer1.Enabled = false;
@@ -113,7 +113,7 @@ namespace XXJH
                 // The first section is shown before the timer starts; if loading or showing
                 // throws, the catch also skips the timer setup.
                 this.btnQ1_Click(null, null);//显示第1题
-                if (this.ExamMode != ExamMode.Practice)
+                if (this.ExamMode != ExamMode.XL)
                 {
                     initTimer();//启动摸底考试计时器
                 }
@@ -271,7 +271,7 @@ namespace XXJH
         // 结束考试
         private void btnFinishExam_Click(object sender, EventArgs e)
         {
-            // In practice mode, or in Tesher mode, startedDate and tmpDate are never set and both
+            // In practice mode, or in review mode, startedDate and tmpDate are never set and both
             // stay at DateTime.MinValue, so the elapsed time here is zero.
             TimeSpan ts = tmpDate.Subtract(startedDate);//实际用时
              
@@ -311,7 +311,7 @@ namespace XXJH
             TimeSpan ts = tmpDate.Subtract(startedDate);
             ConfirmDialog frmDlg1 = new ConfirmDialog();
             frmDlg1.message = string.Format("时间过去了{0}小时{1}分{2}秒,\n您确定要退出吗？\n退出后只能以后再次进行摸底测验，才能为您安排学习计划!", ts.Hours.ToString(), ts.Minutes.ToString(), ts.Seconds.ToString());
-            if (frmDlg1.ShowDialog() == System.Windows.Forms.DialogResult.Yes)
+            if (frmDlg1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 endDate = tmpDate;
                 ExamLog log = new ExamLog();
