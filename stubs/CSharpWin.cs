@@ -1,6 +1,6 @@
 // Stand-in for the vendor's CSharpWin skin controls, which no registry serves: plain WinForms
 // controls with the members the program sets. ListViewEx draws its rows itself (the program sets
-// OwnerDraw), in the two alternating row colours.
+// OwnerDraw), in the two alternating row colours, the selected row highlighted.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -32,11 +32,14 @@ namespace CSharpWin
 
         protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
         {
-            using (SolidBrush back = new SolidBrush(e.ItemIndex % 2 == 0 ? RowBackColor1 : RowBackColor2))
+            bool selected = e.Item.Selected;
+            Color back = selected ? SystemColors.Highlight : (e.ItemIndex % 2 == 0 ? RowBackColor1 : RowBackColor2);
+            using (SolidBrush brush = new SolidBrush(back))
             {
-                e.Graphics.FillRectangle(back, e.Bounds);
+                e.Graphics.FillRectangle(brush, e.Bounds);
             }
-            TextRenderer.DrawText(e.Graphics, e.SubItem.Text, Font, e.Bounds, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
+            TextRenderer.DrawText(e.Graphics, e.SubItem.Text, Font, e.Bounds, selected ? SystemColors.HighlightText : ForeColor,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
         }
     }
 }

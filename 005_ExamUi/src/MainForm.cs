@@ -54,6 +54,17 @@ namespace ExamUI
             uc.Dock = DockStyle.Fill;
         }
 
+        private void btnDXXL_Click(object sender, EventArgs e)
+        {
+            pnlContent.Controls.Clear();
+            DXXL_Catalog catalog = new DXXL_Catalog();
+            catalog.connectStr = connectStr;
+            catalog.connectStr2 = connectStr2;
+            catalog.connectStr3 = connectStr3;
+            pnlContent.Controls.Add(catalog);
+            catalog.Dock = DockStyle.Fill;
+        }
+
         #region 组件设计器生成的代码
 
         private Panel pnlTop;
@@ -92,6 +103,7 @@ namespace ExamUI
             this.btnDXXL.Name = "btnDXXL";
             this.btnDXXL.Size = new System.Drawing.Size(100, 32);
             this.btnDXXL.Text = "单项训练";
+            this.btnDXXL.Click += new System.EventHandler(this.btnDXXL_Click);
             // 
             // pnlContent
             // 

@@ -166,16 +166,16 @@ namespace ExamUI
             log.GroupID = currentQgroup.GroupID;
 
 
-            // The log code is the opposite of the enum name: XL writes "KS" and KS writes "XL".
-            // Code that reads the stored log depends on this mapping, so keep the two in step.
+            // The log code equals the enum name: KS runs the timed exam and writes "KS", XL writes "XL".
+            // Code that reads the stored log depends on these strings, so keep the two in step.
             switch (examMode)
             {
-                case ExamMode.XL:
+                case ExamMode.KS:
                     log.examMode = "KS";
                     break;
-                case ExamMode.KS:
+                case ExamMode.XL:
                     log.examMode = "XL";
-                    // In KS mode the submit button only reveals the answer for the current
+                    // In XL mode the submit button only reveals the answer for the current
                     // question, so its caption is changed to match.
                     btnSubmit.Text = "查看答案";
                     break;
@@ -210,13 +210,13 @@ namespace ExamUI
         /// </summary>
         void setButtonStatus()
         {
-            if (examMode == ExamMode.XL)
+            if (examMode == ExamMode.KS)
             {
                 switch (mode)
                 {
                 // 1.规定时间、2 以考试形式提交后
-                    case TestMode.ZD:
-                    case TestMode.GD:
+                    case TestMode.newdo:
+                    case TestMode.redo:
                         btnSubmit.Enabled = true;
                         btnDesc.Enabled = false;
                         btnMemo.Enabled = false;
@@ -224,7 +224,7 @@ namespace ExamUI
                         lblErrInfo.Visible = false;
                         btnTrans.Enabled = false;
                         break;
-                    case TestMode.JX:
+                    case TestMode.review:
                         btnSubmit.Enabled = false;
                         btnDesc.Enabled = true;
                         btnMemo.Enabled = true;
@@ -244,15 +244,15 @@ namespace ExamUI
             // 初始化包含一组索引问题的 基类PInTest 列表，（这一组索引问题因为相同的passage是属于同一个基类的）
             switch (mode)
             {
-                case TestMode.ZD:   //规定时间A模式
+                case TestMode.newdo:   //规定时间A模式
                     // 1. 初始化包含一组索引问题的PInTest基类
                     initPList(currentQgroup.GroupID);
                     break;
-                case TestMode.GD:   //不规定时间模式
+                case TestMode.redo:   //不规定时间模式
                     // 1. 初始化包含一组索引问题的PInTest基类
                     initPList(currentQgroup.GroupID);
                     break;
-                case TestMode.JX:
+                case TestMode.review:
                     break;
             }            
         }
@@ -262,13 +262,13 @@ namespace ExamUI
         /// </summary>
         void initTimer()
         {
-            if (examMode == ExamMode.XL)
+            if (examMode == ExamMode.KS)
             {
-                // Only ZD and GD show the running clock. JX shows a return button instead.
+                // Only newdo and redo show the running clock. review shows a return button instead.
                 switch (mode)
                 {
-                    case TestMode.ZD:
-                    case TestMode.GD:
+                    case TestMode.newdo:
+                    case TestMode.redo:
                         pnlTime.Visible = true;
                         pnlReturn.Visible = false;
                         // 初始化计时
@@ -284,7 +284,7 @@ namespace ExamUI
                         // 定时记录一次
                         timer2.Start();
                         break;
-                    case TestMode.JX:
+                    case TestMode.review:
                         pnlTime.Visible = false;
                         pnlReturn.Visible = true;
                         timer1.Stop();
@@ -292,9 +292,9 @@ namespace ExamUI
                         break;
                 }
             }
-            // KS always logs time but shows no clock. startedDate still drives the time shown on
+            // XL always logs time but shows no clock. startedDate still drives the time shown on
             // return.
-            if (examMode == ExamMode.KS)
+            if (examMode == ExamMode.XL)
             {
                 pnlTime.Visible = false;
                 pnlReturn.Visible = true;
@@ -478,11 +478,11 @@ namespace ExamUI
                 }
             }
 
-            // In ZD and GD modes the saved answer is restored. In JX mode the options are replaced
+            // In newdo and redo modes the saved answer is restored. In review mode the options are replaced
             // by the highlighted answer display.
             switch (mode)
             {
-                case TestMode.ZD:
+                case TestMode.newdo:
                     // A UserAnswer of 0 means the question is unanswered. Any letter outside A–F
                     // leaves every radio button cleared.
                     if (QList[index].UserAnswer != 0)   //如果有用户答案属性了的话，就根据用户答案属性显示，没做的话是0.
@@ -510,7 +510,7 @@ namespace ExamUI
                         }
                     }
                     break;
-                case TestMode.GD:
+                case TestMode.redo:
                     if (QList[index].UserAnswer != 0)   //如果有用户答案属性了的话，就根据用户答案属性显示，没做的话是0.
                     {
                         switch (QList[index].UserAnswer)
@@ -536,7 +536,7 @@ namespace ExamUI
                         }
                     }
                     break;
-                case TestMode.JX:
+                case TestMode.review:
                     ShowAnswer(index);
                     btnDesc.Text = "查看解析";
                     btnDesc.Tag = 1;
@@ -1013,7 +1013,7 @@ namespace ExamUI
         /// <param name="e"></param>
         private void btnSubmit_Click(object sender, EventArgs e)
         {
-            if (examMode == ExamMode.XL)  //学习模式
+            if (examMode == ExamMode.KS)  //考试模式
             {
                 // The timer is stopped before the confirm dialog. If the user cancels, the clock
                 // does not restart, even though the session continues.
@@ -1047,9 +1047,9 @@ namespace ExamUI
                     this.Dispose();
                 }
             }
-            // This is a separate if rather than an else, but the XL path has already disposed the
+            // This is a separate if rather than an else, but the KS path has already disposed the
             // control, so the two never both run.
-            if (examMode == ExamMode.KS)
+            if (examMode == ExamMode.XL)
             {
                 ShowAnswer(currentQidIndex);
 

@@ -84,10 +84,10 @@ namespace ExamUI
             // For any other examMode, log.examMode is left unset.
             switch (examMode)
             {
-                case ExamMode.ks:
+                case ExamMode.KS:
                     log.examMode = "KS";
                     break;
-                case ExamMode.xl:
+                case ExamMode.XL:
                     log.examMode = "XL";
                     // In practice mode the submit button reveals the current answer instead of
                     // leaving the screen.
@@ -106,12 +106,12 @@ namespace ExamUI
         /// </summary>
         private void setButtonStatus()
         {
-            if (examMode == ExamMode.ks)
+            if (examMode == ExamMode.KS)
             {
                 switch (mode)
                 {
-                    case TestMode.sj:
-                    case TestMode.yj:
+                    case TestMode.newdo:
+                    case TestMode.redo:
                         btnSubmit.Enabled = true;
                         btnDesc.Enabled = false;
                         btnMemo.Enabled = false;
@@ -119,7 +119,7 @@ namespace ExamUI
                         lblErrInfo.Visible = false;
                         btnTrans.Enabled = false;
                         break;
-                    case TestMode.jx:
+                    case TestMode.review:
                         btnSubmit.Enabled = false;
                         btnDesc.Enabled = true;
                         btnMemo.Enabled = true;
@@ -130,20 +130,20 @@ namespace ExamUI
         }
 
         /// <summary>
-        /// Only the sj and yj modes load PList from the database. In jx mode PList must already be
+        /// Only the newdo and redo modes load PList from the database. In review mode PList must already be
         /// filled by the caller, answers included.
         /// </summary>
         private void initFZ()
         {
             switch (mode)
             {
-                case TestMode.sj:
+                case TestMode.newdo:
                     initPList(currentQgroup.GroupID);
                     break;
-                case TestMode.yj:
+                case TestMode.redo:
                     initPList(currentQgroup.GroupID);
                     break;
-                case TestMode.jx:
+                case TestMode.review:
                     break;
             }
         }
@@ -155,14 +155,14 @@ namespace ExamUI
         /// </summary>
         private void initTimer()
         {
-            // sj/yj show the running clock and start logging. jx shows the return panel and writes
+            // newdo/redo show the running clock and start logging. review shows the return panel and writes
             // no log. Practice mode logs without a visible clock.
-            if (examMode == ExamMode.ks)
+            if (examMode == ExamMode.KS)
             {
                 switch (mode)
                 {
-                    case TestMode.sj:
-                    case TestMode.yj:
+                    case TestMode.newdo:
+                    case TestMode.redo:
                         pnlTime.Visible = true;
                         pnlReturn.Visible = false;
                         this.startedDate = DateTime.Now;
@@ -175,7 +175,7 @@ namespace ExamUI
                         log.initLog(this.connectStr);
                         timer2.Start();
                         break;
-                    case TestMode.jx:
+                    case TestMode.review:
                         pnlTime.Visible = false;
                         pnlReturn.Visible = true;
                         //冻结计时器
@@ -184,7 +184,7 @@ namespace ExamUI
                         break;
                 }
             }
-            if (examMode == ExamMode.xl)
+            if (examMode == ExamMode.XL)
             {
                 pnlTime.Visible = false;
                 pnlReturn.Visible = true;
@@ -407,8 +407,8 @@ namespace ExamUI
             //根据模式的不同，重新设置选项
             switch (mode)
             {
-                case TestMode.sj:
-                case TestMode.yj:
+                case TestMode.newdo:
+                case TestMode.redo:
                     // UserAnswer 0 means unanswered, so no radio button is checked.
                     if (QList[index].UserAnswer != 0)
                     {
@@ -429,7 +429,7 @@ namespace ExamUI
                         }
                     }
                     break;
-                case TestMode.jx:
+                case TestMode.review:
                     ShowAnswer(index);
                     btnDesc.Text = "查看解析";
                     btnDesc.Tag = 1;
@@ -651,7 +651,7 @@ namespace ExamUI
 
         private void btnSubmit_Click(object sender, EventArgs e)
         {
-            if (examMode == ExamMode.ks)
+            if (examMode == ExamMode.KS)
             {
                 // The clock stops before the confirm dialog opens, so the time shown is the time
                 // at the moment of the click.
@@ -666,9 +666,6 @@ namespace ExamUI
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     //提交动作
-                    var log = new GroupTestLog();
-                    log.GroupID = currentQgroup.GroupID;
-                    log.StartedDate = this.startedDate;
                     log.EndedDate = this.endDate;
 
                     //刷新父容器
@@ -690,7 +687,7 @@ namespace ExamUI
                     base.Dispose();
                 }
             }
-            if (examMode == ExamMode.xl)
+            if (examMode == ExamMode.XL)
             {
                 //查看答案模式
                 ShowAnswer(this.currentQidIndex);
@@ -847,7 +844,7 @@ namespace ExamUI
                 parent.Controls.Clear();
                 switch (tranInfo.transType)
                 {
-                    case transitType.Q1:
+                    case transitType.DXXL:
                         var f = new DXXL_Catalog();
                         f.connectStr = connectStr;
                         f.connectStr2 = connectStr2;
@@ -857,7 +854,7 @@ namespace ExamUI
                         f.Dock = DockStyle.Fill;
                         base.Dispose();
                         break;
-                    case transitType.xxjh:
+                    case transitType.XXJH:
                         var f2 = new XXJH.Plan();
                         f2.connectStr = connectStr;
                         f2.connectStr2 = connectStr2;
@@ -1472,6 +1469,7 @@ namespace ExamUI
             // 
             this.timer1.Enabled = true;
             this.timer1.Interval = 1000;
+            this.timer1.Tick += new EventHandler(this.timer1_Tick);
             // 
             // panel13
             // 

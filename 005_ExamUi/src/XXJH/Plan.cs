@@ -56,12 +56,39 @@ namespace XXJH
             }
         }
 
+        // 阅读理解、补全短文的考试和练习项开始该题组的单项训练，其余项只显示学习情况
+        private void btnStart_Click(object sender, EventArgs e)
+        {
+            if (lvPlan.SelectedItems.Count == 0) return;
+            PlanDetail pd = (PlanDetail)lvPlan.SelectedItems[0].Tag;
+            switch (pd.classType)
+            {
+                case "FZQ4KS":
+                case "FZQ4XL":
+                case "FZQ5KS":
+                case "FZQ5XL":
+                    string qtype = pd.classType.Substring(2, 2);
+                    QGroup g = pd.getQGroup(connectStr3, qtype);
+                    g.QType = qtype;
+                    transitInfo ti = new transitInfo();
+                    ti.transType = transitType.XXJH;
+                    ti.xxjhDays = days;
+                    ti.xxjhRemainDays = remainDays;
+                    ExamMode em = (ExamMode)Enum.Parse(typeof(ExamMode), pd.classType.Substring(4));
+                    ExamUI.DXXL_Catalog.showDrill((Panel)this.Parent, g, null, TestMode.newdo, em, ti, connectStr, connectStr2, connectStr3, null);
+                    this.Dispose();
+                    break;
+            }
+        }
+
         #region 组件设计器生成的代码
 
         private Label lblDays;
         private CSharpWin.ListViewEx lvPlan;
         private ColumnHeader chName;
         private ColumnHeader chStatus;
+        private Panel pnlButtons;
+        private CSharpWin.ButtonEx btnStart;
 
         private void InitializeComponent()
         {
@@ -69,6 +96,9 @@ namespace XXJH
             this.lvPlan = new CSharpWin.ListViewEx();
             this.chName = new System.Windows.Forms.ColumnHeader();
             this.chStatus = new System.Windows.Forms.ColumnHeader();
+            this.pnlButtons = new System.Windows.Forms.Panel();
+            this.btnStart = new CSharpWin.ButtonEx();
+            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // lblDays
@@ -87,6 +117,7 @@ namespace XXJH
             this.chStatus});
             this.lvPlan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lvPlan.FullRowSelect = true;
+            this.lvPlan.MultiSelect = false;
             this.lvPlan.Name = "lvPlan";
             this.lvPlan.OwnerDraw = true;
             this.lvPlan.RowBackColor1 = System.Drawing.Color.AliceBlue;
@@ -103,14 +134,31 @@ namespace XXJH
             this.chStatus.Text = "学习情况";
             this.chStatus.Width = 400;
             // 
+            // pnlButtons
+            // 
+            this.pnlButtons.Controls.Add(this.btnStart);
+            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Size = new System.Drawing.Size(791, 45);
+            // 
+            // btnStart
+            // 
+            this.btnStart.Location = new System.Drawing.Point(10, 6);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(85, 32);
+            this.btnStart.Text = "开始学习";
+            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
+            // 
             // Plan
             // 
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.lvPlan);
             this.Controls.Add(this.lblDays);
+            this.Controls.Add(this.pnlButtons);
             this.Name = "Plan";
             this.Size = new System.Drawing.Size(791, 500);
             this.Load += new System.EventHandler(this.Plan_Load);
+            this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
