@@ -29,12 +29,20 @@ namespace Tests
 
         public static string DbFile(string name)
         {
+            return System.IO.Path.Combine(Root(), "db", name);
+        }
+
+        /// <summary>
+        /// The checkout's top folder, the one that holds db/schema.sql.
+        /// </summary>
+        public static string Root()
+        {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(System.IO.Path.Combine(dir, "db", name)))
+            while (!File.Exists(System.IO.Path.Combine(dir, "db", "schema.sql")))
             {
                 dir = System.IO.Path.GetDirectoryName(dir.TrimEnd('/'));
             }
-            return System.IO.Path.Combine(dir, "db", name);
+            return dir;
         }
 
         public object Exec(string sql)

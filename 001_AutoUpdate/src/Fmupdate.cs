@@ -6,6 +6,7 @@ using System.Net;
 using System.Threading;
 using System.Diagnostics;
 using System.Data;
+using CommonLib;
 
 namespace AutoUpdate
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using CommonLib;
 using System.Linq;
 using System.Data.OleDb;
 
