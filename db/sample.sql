@@ -27,6 +27,13 @@ INSERT INTO dbo_Q3 VALUES (3,1,'Most adults need','完成句子','E','见第二�
 INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'A','Sleep and the brain','概括大意');
 INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'B','How long to sleep','概括大意');
 INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'C','Dreams','概括大意');
+INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'D','Sleep in animals','概括大意');
+INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'E','Why people snore','概括大意');
+INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'F','Sleeping pills','概括大意');
+INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'A','a glass of milk.','完成句子');
+INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'B','to dream every night.','完成句子');
+INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'C','a quiet room.','完成句子');
+INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'D','no sleep at all.','完成句子');
 INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'E','eight hours of sleep.','完成句子');
 INSERT INTO dbo_Q3_Passage_Choice VALUES (1,'F','a cup of tea.','完成句子');
 
@@ -50,9 +57,14 @@ INSERT INTO dbo_Q5_Passage_Choice VALUES (1,'A','They need new homes.');
 INSERT INTO dbo_Q5_Passage_Choice VALUES (1,'B','They look for work.');
 INSERT INTO dbo_Q5_Passage_Choice VALUES (1,'C','Nobody has time to rest.');
 INSERT INTO dbo_Q5_Passage_Choice VALUES (1,'D','Farms are quiet.');
+INSERT INTO dbo_Q5_Passage_Choice VALUES (1,'E','Buses are often full.');
+INSERT INTO dbo_Q5_Passage_Choice VALUES (1,'F','The weather is cold.');
 INSERT INTO dbo_Q5_Passage_Choice VALUES (2,'A','Few accidents happen.');
 INSERT INTO dbo_Q5_Passage_Choice VALUES (2,'B','They save time.');
 INSERT INTO dbo_Q5_Passage_Choice VALUES (2,'C','Planes are loud.');
+INSERT INTO dbo_Q5_Passage_Choice VALUES (2,'D','Tickets are sold online.');
+INSERT INTO dbo_Q5_Passage_Choice VALUES (2,'E','Some stations are very old.');
+INSERT INTO dbo_Q5_Passage_Choice VALUES (2,'F','Horses were used before.');
 
 INSERT INTO dbo_Q6_Passage VALUES (1,'A Letter','<p>I __51__ your letter. It __52__ me happy. I __53__ soon.</p>','我收到了你的信。');
 INSERT INTO dbo_Q6 VALUES (1,1,'got','gave','sent','lost','A','收到信。');

@@ -36,12 +36,12 @@ namespace Tests
             List<PInTest> q2 = (List<PInTest>)paper.PaperParts[1];
             Assert.Equal(5, q2[0].QList.Count);
             PInTest q3 = ((List<PInTest>)paper.PaperParts[2])[0];
-            Assert.Equal(3, q3.ChoiceListGKDY.Count);
-            Assert.Equal('E', q3.ChoiceListWCJZ[0].ChoiceNo);
+            Assert.Equal(6, q3.ChoiceListGKDY.Count);
+            Assert.Equal("eight hours of sleep.", q3.ChoiceListWCJZ[4].ChoiceStr);
             Assert.Equal(ChoiceType.wcjz, q3.ChoiceListWCJZ[0].Ctype);
             List<PInTest> q4 = (List<PInTest>)paper.PaperParts[3];
             Assert.Equal(new[] { 1, 2 }, q4.ConvertAll(p => p.PID).ToArray());
-            Assert.Equal(4, ((List<PInTest>)paper.PaperParts[4])[0].Choice.Count);
+            Assert.Equal(6, ((List<PInTest>)paper.PaperParts[4])[0].Choice.Count);
             Assert.Equal(3, ((List<PInTest>)paper.PaperParts[5])[0].QList.Count);
 
             Assert.Contains("见第一句", q4[0].QList[0].getJiXi(db.ConnectStr));
