@@ -71,6 +71,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheUpdatersCopiesOfTheDataClassesUpdateANoteLoadLargeIdsAndCountSeconds()
+        {
+            TestDb db = new TestDb();
+            AutoUpdate.QInTest q = new AutoUpdate.QInTest { QType = "Q4", QID = 2 };
+            Assert.Equal(1, q.setMemo(db.ConnectStr, "first"));
+            Assert.Equal(1, q.setMemo(db.ConnectStr, "second"));
+            Assert.Equal("second", q.getMemo(db.ConnectStr));
+            Assert.Equal(1L, db.Exec("select count(*) from QMemo"));
+
+            db.Exec("insert into dbo_Q4 (Q4_ID, passage_ID, Q4_Answer) values (40000, 1, 'C')");
+            AutoUpdate.PInTest p = new AutoUpdate.PInTest { PID = 1, QType = "Q4" };
+            p.getQInTest(db.ConnectStr);
+            Assert.Contains(p.QList, x => x.QID == 40000);
+
+            SaveGroupLog(db, 1, "XL", 125, 0);
+            Assert.Equal("学习1次，共学习了2分5秒", new AutoUpdate.QGroup { GroupID = 1 }.getQGroupStatusXL(db.ConnectStr));
+        }
+
+        [Fact]
         public void LogsAreOpenedAndCompletedByTheirTestID()
         {
             TestDb db = new TestDb();

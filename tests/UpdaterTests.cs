@@ -26,9 +26,9 @@ namespace Tests
             server = UpdateServer.Server.Start(Prefix, Path.Combine(TestDb.Root(), "stubs/UpdateServer/files"));
             File.WriteAllText(Ini,
                 "JobType=综合类\nServiceUrl=" + (Prefix + "UpdateService.asmx").Replace("/", "Splash") + "\n");
-            // The updater looks for its files in the current folder and puts them beside the
-            // program, which for a test is the test host's folder.
-            Environment.CurrentDirectory = Application.StartupPath;
+            // The updater keeps its files beside the program, which for a test is the test host's
+            // folder, whatever folder it is started from.
+            Environment.CurrentDirectory = Path.GetTempPath();
             Clean();
         }
 
@@ -79,6 +79,13 @@ namespace Tests
             return form;
         }
 
+        static void WaitAndClose(Fmupdate form)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!Ui.Get<Button>(form, "btnFinish").Enabled && DateTime.Now < until) Application.DoEvents();
+            form.Close();
+        }
+
         [Fact]
         public void TheUpdaterListsItsJobsChangedFilesAndDownloadsThem()
         {
@@ -86,16 +93,42 @@ namespace Tests
             Fmupdate form = Open(out list);
             Assert.Equal(new[] { "readme.txt", "zh_notes.txt" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray());
 
+            // A longer file left in the temporary folder by an earlier run
+            File.WriteAllText(Application.StartupPath + "\\update\\readme.txt", new string('x', 200));
             Ui.Click(form, "btnNext");
-            DateTime until = DateTime.Now.AddSeconds(20);
-            while (!Ui.Get<Button>(form, "btnFinish").Enabled && DateTime.Now < until) Application.DoEvents();
-            form.Close();
+            Assert.False(Ui.Get<Button>(form, "btnNext").Enabled);
+            WaitAndClose(form);
             Assert.Equal("本次更新修正了若干问题。\n", File.ReadAllText(Path.Combine(Application.StartupPath, "readme.txt")));
             Assert.Contains("File:zh_notes.txt=", File.ReadAllText(Ini));
             Assert.False(File.Exists(Path.Combine(Application.StartupPath, "lg_notes.txt")));
 
             Open(out list).Close();
             Assert.Empty(list.Items);
+        }
+
+        [Fact]
+        public void AFileServedWithoutALengthIsDownloadedWhole()
+        {
+            HttpListener chunked = new HttpListener();
+            chunked.Prefixes.Add("http://127.0.0.1:18766/");
+            chunked.Start();
+            chunked.BeginGetContext(r =>
+            {
+                HttpListenerResponse answer = chunked.EndGetContext(r).Response;
+                answer.SendChunked = true;
+                byte[] text = System.Text.Encoding.UTF8.GetBytes("sent in chunks");
+                answer.OutputStream.Write(text, 0, text.Length);
+                answer.Close();
+            }, null);
+            ListView list;
+            Fmupdate form = Open(out list);
+            list.Items.Remove(list.Items.Cast<ListViewItem>().Single(i => i.Text == "zh_notes.txt"));
+            ((FileVersionDetail)list.Items[0].Tag).URL = "http://127.0.0.1:18766/readme.txt";
+
+            Ui.Click(form, "btnNext");
+            WaitAndClose(form);
+            chunked.Close();
+            Assert.Equal("sent in chunks", File.ReadAllText(Path.Combine(Application.StartupPath, "readme.txt")));
         }
     }
 }

@@ -45,6 +45,7 @@ namespace AutoUpdate
             if (availableUpdate > 0)
             {
                 //开始下载文件
+                btnNext.Enabled = false;
                 Thread td = new Thread(DownUpdateFile);
                 td.IsBackground = true;
                 td.Start();
@@ -118,14 +119,15 @@ namespace AutoUpdate
                     //如果当前文件适合于当前job
                     if (fv.jobType.Equals("ALL") || fv.jobType == jobType)
                     {
-                        //首先比较本地文件是否存在
-                        if (File.Exists(fv.fileName))
+                        //首先比较本地文件是否存在（在程序目录下）
+                        string localPath = Path.Combine(Application.StartupPath, fv.fileName);
+                        if (File.Exists(localPath))
                         {
                             //取到本地文件程序版本信息
-                            FileInfo fif = new FileInfo(fv.fileName);
+                            FileInfo fif = new FileInfo(localPath);
                             if (fif.Extension.ToLower() == ".exe" || fif.Extension.ToLower() == ".dll")
                             {
-                                FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(fv.fileName);
+                                FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(localPath);
                                 try
                                 {
                                     if (fv.fielVersion != fvi.FileVersion)
@@ -230,11 +232,21 @@ namespace AutoUpdate
                     //响应文件下载请求
                     WebResponse ftpRp = reqFTP.GetResponse();
                     mlen = ftpRp.ContentLength;
+                    //获取响应流
+                    Stream strmRp = ftpRp.GetResponseStream();
+                    //服务器未给出长度时，先把整个响应读入内存
+                    if (mlen < 0)
+                    {
+                        MemoryStream whole = new MemoryStream();
+                        strmRp.CopyTo(whole);
+                        strmRp.Close();
+                        whole.Position = 0;
+                        strmRp = whole;
+                        mlen = whole.Length;
+                    }
                     lbState.Text = "正在下载更新文件,请稍后...";
                     pbDownFile.Value = 0;
                     pbDownFile.Maximum = (int)mlen;
-                    //获取响应流
-                    Stream strmRp = ftpRp.GetResponseStream();
                     //以流的形式读取响应流
                     StreamReader rdStream = new StreamReader(strmRp);
                     //创建文件下载缓冲区
@@ -262,7 +274,7 @@ namespace AutoUpdate
                     string tempFile = tempUpdatePath + upFile;
                     CreateDirtory(tempFile);
                     //写临时文件
-                    FileStream localFile = new FileStream(tempFile, FileMode.OpenOrCreate, FileAccess.Write);
+                    FileStream localFile = new FileStream(tempFile, FileMode.Create, FileAccess.Write);
                     localFile.Write(bufferArray, 0, bufferArray.Length);
                     //关闭响应流，或称关闭下载
                     strmRp.Close();
@@ -275,7 +287,7 @@ namespace AutoUpdate
                     File.Delete(tempFile);
                     sm.SaveFileVersion(fv);
                 }
-                catch (WebException e)
+                catch (Exception e)
                 {
                     MessageBox.Show(fv.fileName + "下载失败！" + e.Message.ToString(), "错误", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }

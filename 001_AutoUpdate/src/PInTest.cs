@@ -70,7 +70,7 @@ namespace AutoUpdate
             // reload after PID or QType changes.
             if (QList == null)
             {
-                QList = new List<QInTest>();
+                List<QInTest> list = new List<QInTest>();
                 using (OleDbConnection conn = new OleDbConnection(connectStr3))
                 {
                     conn.Open();
@@ -103,16 +103,15 @@ namespace AutoUpdate
                         while (dReader.Read())
                         {
                             q = new QInTest();
-                            // The ID is converted with Convert.ToInt16, so an ID above 32767
-                            // throws even though QID is an int.
-                            q.QID = Convert.ToInt16(dReader["id"].ToString());
+                            q.QID = Convert.ToInt32(dReader["id"].ToString());
                             q.QType = QType;
                             // Convert.ToChar on a string needs exactly one character, so an empty
                             // answer or one with more than one letter throws.
                             q.StandardAnswer = Convert.ToChar(dReader["answer"].ToString());
-                            QList.Add(q);
+                            list.Add(q);
                         }
                         dReader.Close();
+                        QList = list;
                     }
                 }
             }
@@ -211,9 +210,9 @@ namespace AutoUpdate
         {
             if (ChoiceListGKDY == null)
             {
-                // The list is created before the query runs, so if the query fails the list stays
-                // empty and the null check stops any retry.
-                ChoiceListGKDY = new List<PChoice>();
+                // The list is kept only once the query has read it, so a failed load is tried
+                // again on the next call.
+                List<PChoice> list = new List<PChoice>();
                 using (OleDbConnection conn = new OleDbConnection(connectStr3))
                 {
                     conn.Open();
@@ -235,9 +234,10 @@ namespace AutoUpdate
                             // The choice is tagged with its type so that entries from the GKDY and
                             // WCJZ lists can be told apart after the lists are merged.
                             pChoice.Ctype = ChoiceType.gkdy;
-                            ChoiceListGKDY.Add(pChoice);
+                            list.Add(pChoice);
                         }
                         dReader.Close();
+                        ChoiceListGKDY = list;
                     }
                 }
             }
@@ -247,7 +247,7 @@ namespace AutoUpdate
         {
             if (ChoiceListWCJZ == null)
             {
-                ChoiceListWCJZ = new List<PChoice>();
+                List<PChoice> list = new List<PChoice>();
                 using (OleDbConnection conn = new OleDbConnection(connectStr3))
                 {
                     conn.Open();
@@ -262,9 +262,10 @@ namespace AutoUpdate
                             pChoice.ChoiceNo = Convert.ToChar(dReader["ChioceNumber"]);
                             pChoice.ChoiceStr = dReader["ChoiceContent"].ToString();
                             pChoice.Ctype = ChoiceType.wcjz;
-                            ChoiceListWCJZ.Add(pChoice);
+                            list.Add(pChoice);
                         }
                         dReader.Close();
+                        ChoiceListWCJZ = list;
                     }
                 }
             }
@@ -274,7 +275,7 @@ namespace AutoUpdate
         {
             if (Choice == null)
             {
-                Choice = new List<PChoice>();
+                List<PChoice> list = new List<PChoice>();
                 using (OleDbConnection conn = new OleDbConnection(connectStr3))
                 {
                     conn.Open();
@@ -290,9 +291,10 @@ namespace AutoUpdate
                             pChoice.ChoiceStr = dReader["ChoiceContent"].ToString();
                             // Ctype is not set for Q5 choices, so they keep the default value of
                             // the ChoiceType enum.
-                            Choice.Add(pChoice);
+                            list.Add(pChoice);
                         }
                         dReader.Close();
+                        Choice = list;
                     }
                 }
             }

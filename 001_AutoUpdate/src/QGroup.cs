@@ -149,7 +149,7 @@ namespace AutoUpdate
                     else
                     {
 
-                        cmdtmp.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.GroupID.ToString());
+                        cmdtmp.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.GroupID.ToString());
                         int xltime = Convert.ToInt32(cmdtmp.ExecuteScalar());
 
                         result = string.Format("学习{2}次，共学习了{0}分{1}秒", (xltime / 60).ToString(), (xltime % 60).ToString(), xltimes.ToString());

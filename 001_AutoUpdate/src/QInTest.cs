@@ -186,29 +186,28 @@ namespace AutoUpdate
                     {
                         // OleDb binds parameters by position and not by name, so the order of the
                         // Add calls must match the order of the placeholders in the SQL.
-                        cmd.CommandText = "insert into QMemo(QType,QID,[Memo],AddedDate) values(@QType,@QID,@Memo,now())";
+                        cmd.CommandText = "update QMemo set [Memo] = @Memo where QType = @QType and QID = @QID";
+                        cmd.Parameters.Add("@Memo", OleDbType.LongVarWChar);
                         cmd.Parameters.Add("@QType", OleDbType.VarWChar);
                         cmd.Parameters.Add("@QID", OleDbType.Integer);
-                        cmd.Parameters.Add("@Memo", OleDbType.LongVarWChar);
+                        cmd.Parameters["@Memo"].Value = Memo;
                         cmd.Parameters["@QType"].Value = this.QType;
                         cmd.Parameters["@QID"].Value = this.QID;
-                        cmd.Parameters["@Memo"].Value = Memo;
                         iResult = cmd.ExecuteNonQuery();
-                        // The update runs only when the insert reports zero rows; an insert that
-                        // throws, for example on a duplicate key, goes to the catch below and the
-                        // update is skipped.
+                        // The insert runs only when the question has no note yet, that is when the
+                        // update reports zero rows.
                         if (iResult == 0)
                         {
-                            // The parameters are cleared and added again because the update uses
-                            // its placeholders in a different order (Memo, QType, QID).
+                            // The parameters are cleared and added again because the insert uses
+                            // its placeholders in a different order (QType, QID, Memo).
                             cmd.Parameters.Clear();
-                            cmd.CommandText = "update QMemo set [Memo] = @Memo where QType = @QType and QID = @QID";
-                            cmd.Parameters.Add("@Memo", OleDbType.LongVarWChar);
+                            cmd.CommandText = "insert into QMemo(QType,QID,[Memo],AddedDate) values(@QType,@QID,@Memo,now())";
                             cmd.Parameters.Add("@QType", OleDbType.VarWChar);
                             cmd.Parameters.Add("@QID", OleDbType.Integer);
-                            cmd.Parameters["@Memo"].Value = Memo;
+                            cmd.Parameters.Add("@Memo", OleDbType.LongVarWChar);
                             cmd.Parameters["@QType"].Value = this.QType;
                             cmd.Parameters["@QID"].Value = this.QID;
+                            cmd.Parameters["@Memo"].Value = Memo;
                             iResult = cmd.ExecuteNonQuery();
                         }
                     }
