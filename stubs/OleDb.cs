@@ -123,6 +123,13 @@ namespace System.Data.OleDb
                 {
                     quote = c;
                 }
+                else if (string.Compare(text, i, "@@IDENTITY", 0, 10, StringComparison.OrdinalIgnoreCase) == 0)
+                {
+                    // Jet's key of the last insert on this connection
+                    sql.Append("last_insert_rowid()");
+                    i += 9;
+                    continue;
+                }
                 else if (c == '?' || c == '@')
                 {
                     if (c == '@')

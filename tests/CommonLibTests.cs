@@ -149,11 +149,8 @@ namespace Tests
             TestDb db = new TestDb();
             PlanDetail item = new PlanDetail { classType = "FZQ4KS", classNo = 1 };
             Assert.Equal("未学习/练习过该单元", item.getPlanDetailStatus(db.ConnectStr));
-            // 0.001 of a day, which the status counts as (end - start) * 100000 = 100.
-            GroupTestLog log = SaveGroupLog(db, 1, "KS", 0, 80);
-            log.EndedDate = Ten.AddMilliseconds(86400);
-            log.updateLog(db.ConnectStr);
-            Assert.Equal("共学习了1分40秒", item.getPlanDetailStatus(db.ConnectStr));
+            GroupTestLog log = SaveGroupLog(db, 1, "KS", 86, 80);
+            Assert.Equal("共学习了1分26秒", item.getPlanDetailStatus(db.ConnectStr));
             Assert.Equal("", new PlanDetail { classType = "FZQ4", classNo = 1 }.getPlanDetailStatus(db.ConnectStr));
             Assert.Equal("未学习/练习过该单元", new PlanDetail { classType = "FZQ4XL", classNo = 1 }.getPlanDetailStatus(db.ConnectStr));
 

@@ -66,9 +66,8 @@ namespace CommonLib {
                         cmd.Parameters["@AudioID"].Value = this.audioID;
                         cmd.Parameters["@StartedDate"].Value = this.StartedDate;
                         if(cmd.ExecuteNonQuery() > 0) {
-                            // Takes the largest TestID as this session's key, which is right only
-                            // while no other AudioLog insert happens between the two statements.
-                            cmd.CommandText = string.Format("select max(TestID) as logId from AudioLog");
+                            // The key that this connection's insert was given
+                            cmd.CommandText = "select @@IDENTITY";
                             TestID = Convert.ToInt32(cmd.ExecuteScalar());
                         }
                     } catch(Exception ex) {

@@ -140,9 +140,8 @@ namespace CommonLib {
                         cmd.Parameters["@examMode"].Value = this.examMode;
                         cmd.Parameters["@StartedDate"].Value = this.StartedDate;
                         if(cmd.ExecuteNonQuery() > 0) {
-                            // Uses the largest testID in the table, which is only this attempt's
-                            // row while no other insert happens in between.
-                            cmd.CommandText = string.Format("select max(testID) as logId from ExamLog");
+                            // The key that this connection's insert was given
+                            cmd.CommandText = "select @@IDENTITY";
                             TestID = Convert.ToInt32(cmd.ExecuteScalar());
                         }
                     } catch(Exception ex) {

@@ -90,10 +90,8 @@ namespace CommonLib {
                         cmd.Parameters["@examMode"].Value = this.examMode;
                         cmd.Parameters["@StartedDate"].Value = this.StartedDate;
                         if(cmd.ExecuteNonQuery() > 0) {
-                            // TestID is read back as the largest key in the table, so if another
-                            // row is inserted between the two statements, this object takes that
-                            // row's ID.
-                            cmd.CommandText = string.Format("select max(testID) as logId from GroupTestLog");
+                            // The key that this connection's insert was given
+                            cmd.CommandText = "select @@IDENTITY";
                             TestID = Convert.ToInt32(cmd.ExecuteScalar());
                         }
                     } catch(Exception ex) {

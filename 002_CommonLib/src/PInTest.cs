@@ -20,7 +20,7 @@ namespace CommonLib
         public string QType { get; set; }
 
         /// <summary>
-        /// Loads only once: a non-null QList, even an empty one, is reused and never refreshed. Set
+        /// Loads only once: a loaded QList, even an empty one, is reused and never refreshed. Set
         /// it to null to force a reload.
         /// </summary>
         public void getQInTest(string connectStr)
@@ -31,9 +31,9 @@ namespace CommonLib
             }
             else
             {
-                // The list is assigned before the query runs. If the query fails, later calls
-                // return early with the empty list.
-                QList = new List<QInTest>();
+                // The list is kept only once the query has read it, so a failed load is tried
+                // again on the next call.
+                List<QInTest> list = new List<QInTest>();
                 using (OleDbConnection conn = new OleDbConnection(connectStr))
                 {
                     conn.Open();
@@ -67,15 +67,15 @@ namespace CommonLib
                         while (result.Read())
                         {
                             QInTest q = new QInTest();
-                            // Convert.ToInt16 throws for IDs above 32767.
-                            q.QID = Convert.ToInt16(result["id"].ToString());
+                            q.QID = Convert.ToInt32(result["id"].ToString());
                             q.QType = this.QType;
                             // Convert.ToChar on a string requires exactly one character, so an
                             // empty or longer answer throws FormatException.
                             q.StandardAnswer = Convert.ToChar(result["answer"].ToString());
-                            QList.Add(q);
+                            list.Add(q);
                         }
                         result.Close();
+                        QList = list;
                     }
                 }
             }
@@ -172,7 +172,7 @@ namespace CommonLib
             }
             else
             {
-                ChoiceListGKDY = new List<PChoice>();
+                List<PChoice> list = new List<PChoice>();
                 using (OleDbConnection conn = new OleDbConnection(connectStr))
                 {
                     conn.Open();
@@ -189,9 +189,10 @@ namespace CommonLib
                             c.ChoiceStr = result["ChoiceContent"].ToString();
                             // Ctype tells the two Q3 choice lists apart.
                             c.Ctype = ChoiceType.gkdy;
-                            ChoiceListGKDY.Add(c);
+                            list.Add(c);
                         }
                         result.Close();
+                        ChoiceListGKDY = list;
                     }
                 }
             }
@@ -205,7 +206,7 @@ namespace CommonLib
             }
             else
             {
-                ChoiceListWCJZ = new List<PChoice>();
+                List<PChoice> list = new List<PChoice>();
                 using (OleDbConnection conn = new OleDbConnection(connectStr))
                 {
                     conn.Open();
@@ -219,9 +220,10 @@ namespace CommonLib
                             c.ChoiceNo = Convert.ToChar(result["ChioceNumber"]);
                             c.ChoiceStr = result["ChoiceContent"].ToString();
                             c.Ctype = ChoiceType.wcjz;
-                            ChoiceListWCJZ.Add(c);
+                            list.Add(c);
                         }
                         result.Close();
+                        ChoiceListWCJZ = list;
                     }
                 }
             }
@@ -236,7 +238,7 @@ namespace CommonLib
             }
             else
             {
-                Choice = new List<PChoice>();
+                List<PChoice> list = new List<PChoice>();
                 using (OleDbConnection conn = new OleDbConnection(connectStr))
                 {
                     conn.Open();
@@ -250,9 +252,10 @@ namespace CommonLib
                             // Q5 choices do not set Ctype, so it keeps the enum's default value.
                             c.ChoiceNo = Convert.ToChar(result["ChioceNumber"]);
                             c.ChoiceStr = result["ChoiceContent"].ToString();
-                            Choice.Add(c);
+                            list.Add(c);
                         }
                         result.Close();
+                        Choice = list;
                     }
                 }
             }

@@ -63,8 +63,7 @@ namespace CommonLib
                     while (r.Read())
                     {
                         q = new QInTest();
-                        // Convert.ToInt16 throws OverflowException for an ID above 32767.
-                        q.QID = Convert.ToInt16(r["q1_id"].ToString());
+                        q.QID = Convert.ToInt32(r["q1_id"].ToString());
                         q.QType = "Q1";
                         // When the answer column holds a string, Convert.ToChar needs exactly one
                         // character and throws FormatException otherwise.
@@ -83,7 +82,7 @@ namespace CommonLib
                     while (r.Read())
                     {
                         p = new PInTest();
-                        p.PID = Convert.ToInt16(r["QID"].ToString());
+                        p.PID = Convert.ToInt32(r["QID"].ToString());
                         p.QType = "Q2";
                         p2s.Add(p);
                     }
@@ -103,7 +102,7 @@ namespace CommonLib
                     while (r.Read())
                     {
                         p = new PInTest();
-                        p.PID = Convert.ToInt16(r["QID"].ToString());
+                        p.PID = Convert.ToInt32(r["QID"].ToString());
                         p.QType = "Q3";
                         p3s.Add(p);
                     }
@@ -124,7 +123,7 @@ namespace CommonLib
                     while (r.Read())
                     {
                         p = new PInTest();
-                        p.PID = Convert.ToInt16(r["QID"].ToString());
+                        p.PID = Convert.ToInt32(r["QID"].ToString());
                         p.QType = "Q4";
                         p4s.Add(p);
                     }
@@ -142,7 +141,7 @@ namespace CommonLib
                     while (r.Read())
                     {
                         p = new PInTest();
-                        p.PID = Convert.ToInt16(r["QID"].ToString());
+                        p.PID = Convert.ToInt32(r["QID"].ToString());
                         p.QType = "Q5";
                         p5s.Add(p);
                     }
@@ -161,7 +160,7 @@ namespace CommonLib
                     while (r.Read())
                     {
                         p = new PInTest();
-                        p.PID = Convert.ToInt16(r["QID"].ToString());
+                        p.PID = Convert.ToInt32(r["QID"].ToString());
                         p.QType = "Q6";
                         p6s.Add(p);
                     }

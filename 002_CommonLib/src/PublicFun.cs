@@ -197,7 +197,7 @@ namespace CommonLib
                                     // as a fraction. The summed product is rounded to a whole
                                     // number, with halves going to the even neighbour, and is then
                                     // split as seconds. For example, 125 gives 2分5秒.
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from audiolog where audioID = {0}", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from audiolog where audioID = {0}", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     // Minutes are not carried into hours, so 3725 gives 62分5秒. A
                                     // negative sum splits into two negative parts: -61 gives
@@ -216,7 +216,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -232,7 +232,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -248,7 +248,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -264,7 +264,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -280,7 +280,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -296,7 +296,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'KS'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -312,7 +312,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -328,7 +328,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -344,7 +344,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -360,7 +360,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -376,7 +376,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -392,7 +392,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from GroupTestLog where GroupID = {0} and examMode = 'XL'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -408,7 +408,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from examLog where paperID = {0} and examMode = 'KS'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from examLog where paperID = {0} and examMode = 'KS'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }
@@ -424,7 +424,7 @@ namespace CommonLib
                                 }
                                 else
                                 {
-                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*100000) from examLog where PaperID = {0} and examMode = 'XL'", this.classNo);
+                                    cmd.CommandText = string.Format("SELECT sum((endeddate - startedDate)*86400) from examLog where PaperID = {0} and examMode = 'XL'", this.classNo);
                                     int sc = Convert.ToInt32(cmd.ExecuteScalar());
                                     status = string.Format("共学习了{0}分{1}秒", (sc / 60).ToString(), (sc % 60).ToString());
                                 }

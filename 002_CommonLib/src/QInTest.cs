@@ -130,9 +130,9 @@ namespace CommonLib
         }
 
         /// <summary>
-        /// Tries an insert first and runs the update only when the insert reports zero rows.
-        /// Returns the number of rows affected by the last statement. If the insert throws, the
-        /// exception propagates and the update is not tried.
+        /// Tries an update first and runs the insert only when the update reports zero rows, that
+        /// is when the question has no note yet. Returns the number of rows affected by the last
+        /// statement.
         /// </summary>
         public int setMemo(string connectStr,string Memo)
         {
@@ -145,29 +145,29 @@ namespace CommonLib
                     try
                     {
                         // OLE DB binds parameters by position, not by name, so they must be added
-                        // in the order their placeholders appear: QType, QID, Memo.
-                        cmd.CommandText = string.Format("insert into QMemo(QType,QID,[Memo],AddedDate) values(@QType,@QID,@Memo,now())");
+                        // in the order their placeholders appear: Memo, QType, QID.
+                        cmd.CommandText = string.Format("update QMemo set [Memo] = @Memo where QType = @QType and QID = @QID");
+                        cmd.Parameters.Add("@Memo", System.Data.OleDb.OleDbType.LongVarWChar);
                         cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar);
                         cmd.Parameters.Add("@QID", System.Data.OleDb.OleDbType.Integer);
-                        cmd.Parameters.Add("@Memo", System.Data.OleDb.OleDbType.LongVarWChar);
+                        cmd.Parameters["@Memo"].Value = Memo;
                         // Unlike the other methods, this one does not replace a null QType with an
                         // empty string.
                         cmd.Parameters["@QType"].Value = this.QType;
                         cmd.Parameters["@QID"].Value = this.QID;
-                        cmd.Parameters["@Memo"].Value = Memo;
                         result = cmd.ExecuteNonQuery();
                         if (result == 0)
                         {
-                            // The update's placeholders come in a different order (Memo, QType,
-                            // QID), so the parameters are cleared and added again in that order.
+                            // The insert's placeholders come in a different order (QType, QID,
+                            // Memo), so the parameters are cleared and added again in that order.
                             cmd.Parameters.Clear();
-                            cmd.CommandText = string.Format("update QMemo set [Memo] = @Memo where QType = @QType and QID = @QID");
-                            cmd.Parameters.Add("@Memo", System.Data.OleDb.OleDbType.LongVarWChar);
+                            cmd.CommandText = string.Format("insert into QMemo(QType,QID,[Memo],AddedDate) values(@QType,@QID,@Memo,now())");
                             cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar);
                             cmd.Parameters.Add("@QID", System.Data.OleDb.OleDbType.Integer);
-                            cmd.Parameters["@Memo"].Value = Memo;
+                            cmd.Parameters.Add("@Memo", System.Data.OleDb.OleDbType.LongVarWChar);
                             cmd.Parameters["@QType"].Value = this.QType;
                             cmd.Parameters["@QID"].Value = this.QID;
+                            cmd.Parameters["@Memo"].Value = Memo;
                             result = cmd.ExecuteNonQuery();
                         }
                         

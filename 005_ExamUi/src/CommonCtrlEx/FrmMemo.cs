@@ -37,10 +37,8 @@ namespace CommonCtrlEx
             txtMemo.Text = currentQ.getMemo(connectStr);
         }
 
-        // setMemo 只插入新行，所以先删除旧笔记
         private void btnSave_Click(object sender, EventArgs e)
         {
-            currentQ.delMemo(connectStr);
             currentQ.setMemo(connectStr, txtMemo.Text);
         }
 
