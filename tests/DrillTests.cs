@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonLib;
 using ExamUI;
@@ -19,6 +20,12 @@ namespace Tests
             Ui.Click(owner, button);
         }
 
+        static void Wait(double seconds)
+        {
+            System.DateTime until = System.DateTime.Now.AddSeconds(seconds);
+            while (System.DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
         // 答对当前显示的第一题，其余不答，然后交卷
         static DXXL_Result2 AnswerFirstAndSubmit(Panel host)
         {
@@ -37,8 +44,7 @@ namespace Tests
             ListView groups = Ui.Get<ListView>(catalog, "lvGroups");
             Assert.Equal(new[] { "阅读理解 第1组", "补全短文 第1组" }, new[] { groups.Items[0].Text, groups.Items[1].Text });
             Pick(groups, 0, catalog, "btnKS");
-            System.DateTime until = System.DateTime.Now.AddSeconds(2.5);
-            while (System.DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Wait(2.5);
             Assert.NotEqual("00:00:00", Ui.Text(host.Controls[0], "lblTime"));
 
             DXXL_Result2 result = AnswerFirstAndSubmit(host);
@@ -64,15 +70,40 @@ namespace Tests
             Assert.StartsWith("共参加了1次单元练习", Ui.Get<ListView>(back, "lvGroups").Items[0].SubItems[1].Text);
         }
 
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void ACancelledSubmitKeepsTheClockAndPreviousGoesToAPassagesLastQuestion(int row)
+        {
+            TestDb db = new TestDb();
+            DXXL_Catalog catalog;
+            Panel host = Catalog(db, out catalog);
+            Pick(Ui.Get<ListView>(catalog, "lvGroups"), row, catalog, "btnKS");
+            Control drill = host.Controls[0];
+            Ui.Answer = DialogResult.Cancel;
+            Ui.Click(drill, "btnSubmit");
+            string shown = Ui.Text(drill, "lblTime");
+            Wait(1.5);
+            Assert.NotEqual(shown, Ui.Text(drill, "lblTime"));
+            Assert.Same(drill, host.Controls[0]);
+
+            while (Ui.Get<int>(drill, "currentPidIndex") == 0) Ui.Click(drill, "btnNext");
+            Ui.Click(drill, "btnPre");
+            Assert.Equal(0, Ui.Get<int>(drill, "currentPidIndex"));
+            Assert.Equal(((List<PInTest>)drill.GetType().GetProperty("PList").GetValue(drill))[0].QList.Count - 1, Ui.Get<int>(drill, "currentQidIndex"));
+        }
+
         [Fact]
         public void APracticeDrillLogsXL()
         {
             TestDb db = new TestDb();
+            db.Exec("insert into dbo_qgroupItem values (2, 40000); insert into dbo_Q5 (Q5_ID, passage_ID, Q5_Answer) values (40001, 40000, 'A')");
             DXXL_Catalog catalog;
             Panel host = Catalog(db, out catalog);
             Pick(Ui.Get<ListView>(catalog, "lvGroups"), 1, catalog, "btnXL");
             PassageClozeQuiz drill = Assert.IsType<PassageClozeQuiz>(host.Controls[0]);
             Assert.Equal(ExamMode.XL, drill.examMode);
+            Assert.Contains(drill.PList, p => p.PID == 40000);
             Assert.Equal("2|XL", db.Exec("select GroupID || '|' || examMode from GroupTestLog"));
             Assert.Empty(Ui.Dialogs);
         }
@@ -81,6 +112,7 @@ namespace Tests
         public void APlanItemStartsItsDrillAndTheResultReturnsToThePlan()
         {
             TestDb db = new TestDb();
+            db.Exec("insert into dbo_qgroupItem values (1, 40000); insert into dbo_Q4 (Q4_ID, passage_ID, Q4_Answer) values (40001, 40000, 'B')");
             XXJH.Plan plan = new XXJH.Plan { connectStr = db.ConnectStr, connectStr2 = db.ConnectStr, connectStr3 = db.ConnectStr, days = 20, remainDays = 12 };
             Panel host = Ui.Show(plan);
             ListView items = Ui.Get<ListView>(plan, "lvPlan");
@@ -89,6 +121,7 @@ namespace Tests
             Pick(items, 0, plan, "btnStart");
 
             DXXL_Result2 result = AnswerFirstAndSubmit(host);
+            Assert.Contains(result.PList, p => p.PID == 40000);
             Assert.Equal(transitType.XXJH, result.tranInfo.transType);
             Ui.Click(result, "btnReturn");
             XXJH.Plan back = Assert.IsType<XXJH.Plan>(host.Controls[0]);

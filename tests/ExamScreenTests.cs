@@ -20,6 +20,13 @@ namespace Tests
             return c;
         }
 
+        // 改变窗口宽度，选项按新宽度重排
+        static void Widen(Control c)
+        {
+            c.FindForm().Width += 200;
+            Application.DoEvents();
+        }
+
         [Fact]
         public void ChoosingAClozeOptionRecordsTheAnswer()
         {
@@ -27,6 +34,8 @@ namespace Tests
             Paper paper = Ui.LoadPaper(db);
             ClozeQuestionControl c = ShowCloze(db, paper, TestMode.newdo, 0, 1);
             Ui.Click(c, "rbD");
+            Widen(c);
+            Assert.True(Ui.Get<RadioButton>(c, "rbD").Checked);
             List<QInTest> q5 = ((List<PInTest>)paper.PaperParts[4])[0].QList;
             Assert.Equal('D', q5[1].UserAnswer);
             Assert.Equal('\0', q5[0].UserAnswer);
@@ -42,7 +51,9 @@ namespace Tests
             q5[0].UserAnswer = 'B';
             q5[1].UserAnswer = 'B';
             ClozeQuestionControl c = ShowCloze(db, paper, TestMode.review, 0, 0);
+            Widen(c);
             Assert.EndsWith("[标准答案]", Ui.Text(c, "lbChA"));
+            Assert.False(Ui.Get<RadioButton>(c, "rbA").Visible);
             Assert.EndsWith("[×您的选择]", Ui.Text(c, "lbChB"));
             Ui.Click(c, "btnNext");
             Assert.EndsWith("[√选择正确]", Ui.Text(c, "lbChB"));
@@ -50,7 +61,7 @@ namespace Tests
         }
 
         [Fact]
-        public void NextAtAPassagesLastQuestionOpensTheNextPassageAtItsFirst()
+        public void NextAtAPassagesLastQuestionOpensTheNextPassageAtItsFirstAndPreviousReturnsToTheLast()
         {
             TestDb db = new TestDb();
             Paper paper = Ui.LoadPaper(db);
@@ -63,6 +74,9 @@ namespace Tests
             Assert.Equal(1, c.currentPidIndex);
             Assert.Equal(0, c.currentQidIndex);
             Assert.Equal("46.", Ui.Text(c, "lblTitle"));
+            Ui.Click(c, "btnPre");
+            Assert.Equal(2, c.currentQidIndex);
+            Assert.Equal("48.", Ui.Text(c, "lblTitle"));
             Assert.Empty(Ui.Dialogs);
 
             PInTest q6 = new PInTest { PID = 1, QType = "Q6" };
@@ -77,6 +91,9 @@ namespace Tests
             Ui.Click(c2, "btnNext");
             Assert.Equal(1, c2.currentPidIndex);
             Assert.Equal(0, c2.currentQidIndex);
+            Ui.Click(c2, "btnPre");
+            Assert.Equal(0, c2.currentPidIndex);
+            Assert.Equal(2, c2.currentQidIndex);
             Assert.Empty(Ui.Dialogs);
         }
 

@@ -64,8 +64,8 @@ namespace ExamUi
         private void getCharWidthHeight()
         {
             using (Graphics g = this.CreateGraphics())
+            using (Font f = new Font("Verdana", 9))
             {
-                Font f = new Font("Verdana", 9);
                 SizeF size = g.MeasureString("A", f);
                 // One pixel is added to each line's height so that stacked wrapped lines do not
                 // touch.
@@ -164,6 +164,8 @@ namespace ExamUi
                         // The analysis pane is cleared on every question change, so an analysis
                         // never stays on screen for a different question.
                         webMemo.DocumentText = Helper.EmptyContent;
+                        btnDesc.Text = "查看解析";
+                        btnDesc.Tag = 1;
 
                         //把所有的选项列出来，包括 UserAnswer，StandardAnswer
                         ChoiceList = PList[currentPidIndex].Choice;
@@ -539,6 +541,7 @@ namespace ExamUi
                 if (this.currentPidIndex > 0)
                 {
                     this.currentPidIndex--;
+                    this.currentQidIndex = PList[this.currentPidIndex].QList.Count - 1;
                     LoadPassage(this.currentPidIndex);
                 }
             }
@@ -703,6 +706,12 @@ namespace ExamUi
                         getCharWidthHeight();
                         this.ChoiceList = this.PList[this.currentPidIndex].Choice;
                         setChoice(ChoiceList);
+                        // 重建选项后恢复本题的评阅或作答显示
+                        if (mode == TestMode.review)
+                            ViewAnswer(this.currentQidIndex);
+                        else
+                            foreach (RadioButton rb in new RadioButton[] { rbA, rbB, rbC, rbD, rbE, rbF })
+                                rb.Checked = Convert.ToChar(rb.Tag) == QList[this.currentQidIndex].UserAnswer;
                     }
 
         }

@@ -158,6 +158,7 @@ namespace ExamUi
                 if (this.currentPidIndex > 0)
                 {
                     this.currentPidIndex--;
+                    this.currentQidIndex = this.PList[this.currentPidIndex].QList.Count - 1;
                     this.LoadPassage(this.currentPidIndex);
                 }
             }
@@ -868,6 +869,8 @@ namespace ExamUi
                         // shows "65. ". This matches the 51–65 range in the passage header.
                         this.lblTitle.Text = $"{(index + 0x33).ToString()}. ";
                         this.webMemo.DocumentText = Helper.EmptyContent;
+                        this.btnDesc.Text = "查看解析";
+                        this.btnDesc.Tag = 1;
                         this.lbChA.Text = "[A] " + reader["Q6_ChA"].ToString();
                         this.lbChA.Font = new Font("Verdana", 9f, FontStyle.Regular);
                         this.lbChA.ForeColor = Color.Black;

@@ -198,8 +198,9 @@ namespace ExamUI
             // CreateGraphics needs a handle, so this runs from Load rather than the constructor.
             // The 1 px added to the height acts as line spacing.
             using (Graphics g = this.CreateGraphics())
+            using (Font f = new Font("Verdana", 9))
             {
-                SizeF ms = g.MeasureString("A", new Font("Verdana", 9));
+                SizeF ms = g.MeasureString("A", f);
                 cHeight = Convert.ToDecimal(ms.Height + 1);
                 cWidth = Convert.ToDecimal(ms.Width);
             }
@@ -340,9 +341,7 @@ namespace ExamUI
                     while (reader.Read())
                     {                        
                         p = new PInTest();
-                        // QID values are narrowed to Int16, so an ID above 32767 throws an
-                        // OverflowException during the load.
-                        p.PID = Convert.ToInt16(reader["QID"].ToString());
+                        p.PID = Convert.ToInt32(reader["QID"].ToString());
                         p.QType = "Q5";
                         pList.Add(p);
                     }
@@ -952,10 +951,12 @@ namespace ExamUI
             {
                 if (currentPidIndex > 0)
                 {
-                    // Going back to the previous passage starts at its first question, not its
-                    // last, because LoadPassage resets currentQidIndex to 0.
+                    // LoadPassage opens the previous passage at its first question, so the index
+                    // then moves on to its last.
                     currentPidIndex--;
                     LoadPassage(currentPidIndex);
+                    currentQidIndex = QList.Count - 1;
+                    LoadTitle(currentQidIndex);
                 }
             }
             else
@@ -1015,8 +1016,8 @@ namespace ExamUI
         {
             if (examMode == ExamMode.KS)  //考试模式
             {
-                // The timer is stopped before the confirm dialog. If the user cancels, the clock
-                // does not restart, even though the session continues.
+                // The timer is stopped before the confirm dialog and starts again if the user
+                // cancels.
                 endDate = DateTime.Now;
                 timer1.Stop();
                 timer1.Enabled = false;
@@ -1045,6 +1046,10 @@ namespace ExamUI
                     // Disposing after the swap also disposes both timers, so no log update runs
                     // against a control that has gone.
                     this.Dispose();
+                }
+                else
+                {
+                    timer1.Start();
                 }
             }
             // This is a separate if rather than an else, but the KS path has already disposed the
@@ -1193,6 +1198,12 @@ namespace ExamUI
                         getCharWidthHeight();
                         ChoiceList = PList[currentPidIndex].Choice;
                         setChoice(ChoiceList);
+                        // 重建选项后恢复本题的评阅或作答显示
+                        if (mode == TestMode.review)
+                            ShowAnswer(currentQidIndex);
+                        else
+                            foreach (RadioButton rb in new RadioButton[] { rbA, rbB, rbC, rbD, rbE, rbF })
+                                rb.Checked = Convert.ToChar(rb.Tag) == QList[currentQidIndex].UserAnswer;
                     }
                 }
             }

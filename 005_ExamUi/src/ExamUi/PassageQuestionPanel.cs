@@ -907,6 +907,8 @@ namespace ExamUi
 					{
 						oleDbDataReader.Read();
 						this.webMemo.DocumentText = Helper.EmptyContent;
+						this.btnDesc.Text = "查看解析";
+						this.btnDesc.Tag = 1;
 						string text = oleDbDataReader["Q3_ChoiceType"].ToString();
 						if (text != null)
 						{
@@ -1105,18 +1107,15 @@ namespace ExamUi
 				this.lbChE.Font = new Font("Verdana", 9f, FontStyle.Bold);
 				if (this.QList[index].StandardAnswer == 'E' && this.QList[index].UserAnswer == 'E')
 				{
-					this.lbChE.ForeColor = Color.Green;
-					this.lbChE.Text += "[√选择正确]";
+					Helper.setChoiceLabelRight(this.lbChE);
 				}
 				else if (this.QList[index].StandardAnswer == 'E')
 				{
-					this.lbChE.ForeColor = Color.Green;
-					this.lbChE.Text += "[标准答案]";
+					Helper.setChoiceLabelStandard(this.lbChE);
 				}
 				else
 				{
-					this.lbChE.ForeColor = Color.Red;
-					this.lbChE.Text += " [×您的选择]";
+					Helper.setChoiceLabelError(this.lbChE);
 				}
 			}
 			else
@@ -1129,18 +1128,15 @@ namespace ExamUi
 				this.lbChF.Font = new Font("Verdana", 9f, FontStyle.Bold);
 				if (this.QList[index].StandardAnswer == 'F' && this.QList[index].UserAnswer == 'F')
 				{
-					this.lbChF.ForeColor = Color.Green;
-					this.lbChF.Text += "[√选择正确]";
+					Helper.setChoiceLabelRight(this.lbChF);
 				}
 				else if (this.QList[index].StandardAnswer == 'F')
 				{
-					this.lbChF.ForeColor = Color.Green;
-					this.lbChF.Text += "[标准答案]";
+					Helper.setChoiceLabelStandard(this.lbChF);
 				}
 				else
 				{
-					this.lbChF.ForeColor = Color.Red;
-					this.lbChF.Text += " [×您的选择]";
+					Helper.setChoiceLabelError(this.lbChF);
 				}
 			}
 			else
@@ -1279,6 +1275,7 @@ namespace ExamUi
 				if (this.currentPidIndex > 0)
 				{
 					this.currentPidIndex--;
+					this.currentQidIndex = this.PList[this.currentPidIndex].QList.Count - 1;
 					this.LoadPassage(this.currentPidIndex);
 				}
 			}

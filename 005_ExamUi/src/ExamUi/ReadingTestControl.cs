@@ -230,9 +230,7 @@ namespace ExamUI
                     while (dr.Read())
                     {
                         p = new PInTest();
-                        // QID is converted to a 16-bit value, so an ID above 32767 throws
-                        // OverflowException.
-                        p.PID = Convert.ToInt16(dr["QID"].ToString());
+                        p.PID = Convert.ToInt32(dr["QID"].ToString());
                         p.QType = "Q4";
                         list1.Add(p);
                     }
@@ -609,14 +607,16 @@ namespace ExamUI
 
         private void btnPre_Click(object sender, EventArgs e)
         {
-            // Going back across a passage boundary lands on the first question of the previous
-            // passage, because LoadPassage always resets currentQidIndex to 0.
+            // LoadPassage opens a passage at its first question, so going back across a passage
+            // boundary then moves on to the previous passage's last question.
             if (this.currentQidIndex == 0)
             {
                 if (this.currentPidIndex > 0)
                 {
                     this.currentPidIndex--;
                     LoadPassage(this.currentPidIndex);
+                    this.currentQidIndex = QList.Count - 1;
+                    LoadTitle(this.currentQidIndex);
                 }
             }
             else
@@ -685,6 +685,11 @@ namespace ExamUI
                     parent.Controls.Add(confirm);
                     confirm.Dock = DockStyle.Fill;
                     base.Dispose();
+                }
+                else
+                {
+                    //取消提交，继续计时
+                    timer1.Start();
                 }
             }
             if (examMode == ExamMode.XL)
