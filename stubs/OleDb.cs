@@ -3,7 +3,8 @@
 // program calls and hand on to Mono.Data.Sqlite. The file named by "Data Source=" of the Jet
 // connection string is opened as a SQLite file (a relative path is taken from the program's
 // folder), dates are stored as Julian day numbers as Jet stores days, parameters bind by
-// position as in OLE DB, and column names are read without regard to case.
+// position as in OLE DB, column names are read without regard to case, and @@IDENTITY gives the
+// key of the connection's last insert.
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Globalization;
