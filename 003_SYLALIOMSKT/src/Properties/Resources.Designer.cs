@@ -1,11 +1,11 @@
 namespace SYLALIO_MSKT.Properties {
     /// <summary>
-    ///   Một lớp resource mạnh kiểu dùng để tra cứu bản địa hóa chuỗi, v.v.
+    ///   一个强类型的资源类，用于查找本地化的字符串等。
     /// </summary>
-    // Lớp này được lớp công cụ tự động tạo ra thông qua một công cụ như ResGen
-    // hoặc Visual Studio.
-    // Để thêm hoặc loại bỏ một thành viên, hãy chỉnh sửa tệp .ResX của bạn, sau đó chạy lại ResGen
-    // với tùy chọn /str, hoặc xây dựng lại dự án VS của bạn.
+    // 此类是由 StronglyTypedResourceBuilder
+    // 类通过类似于 ResGen 或 Visual Studio 的工具自动生成的。
+    // 若要添加或移除成员，请编辑 .ResX 文件，然后重新运行 ResGen
+    // (以 /str 作为命令选项)，或重新生成 VS 项目。
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -20,7 +20,7 @@ namespace SYLALIO_MSKT.Properties {
         }
         
         /// <summary>
-        ///   Trả về thể hiện ResourceManager được lưu trong bộ nhớ cache bởi lớp này.
+        ///   返回此类使用的缓存的 ResourceManager 实例。
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
@@ -34,9 +34,8 @@ namespace SYLALIO_MSKT.Properties {
         }
         
         /// <summary>
-        ///   Ghi đè thuộc tính ResourceManager của CurrentUICulture của chuỗi hiện tại,
-        ///   sử dụng việc thay đổi thuộc tính CurrentUICulture của luồng hiện thời cho
-        ///   tất cả các tra cứu.
+        ///   重写当前线程的 CurrentUICulture 属性，对
+        ///   使用此强类型资源类的所有资源查找执行重写。
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
