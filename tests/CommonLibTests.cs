@@ -46,7 +46,7 @@ namespace Tests
 
             Assert.Contains("见第一句", q4[0].QList[0].getJiXi(db.ConnectStr));
             Assert.Contains("<b>Bees</b>", q4[0].getContent(db.ConnectStr));
-            Assert.Equal("<P>&nbsp;&nbsp;&nbsp;&nbsp;茶在十七世纪传入欧洲。<P>&nbsp;&nbsp;&nbsp;&nbsp;如今全世界都喝茶。", q2[0].getTransLastion(db.ConnectStr));
+            Assert.Equal("<P>&nbsp;&nbsp;&nbsp;&nbsp;茶在十七世纪传入欧洲。<P>&nbsp;&nbsp;&nbsp;&nbsp;如今全世界都喝茶。", q2[0].getTranslation(db.ConnectStr));
         }
 
         [Fact]

@@ -59,13 +59,13 @@ namespace Tests
         public void AFileCountsAsChangedUntilItsVersionIsSaved()
         {
             LocalConfig config = new LocalConfig();
-            FileVersionDetail fv = new FileVersionDetail { fileName = "readme.txt", fielVersion = "1", fileSize = "37" };
+            FileVersionDetail fv = new FileVersionDetail { fileName = "readme.txt", fileVersion = "1", fileSize = "37" };
             Assert.True(config.IsFileChanged(fv));
             config.SaveFileVersion(fv);
             Assert.False(config.IsFileChanged(fv));
             config.SaveFileVersion(fv);
             Assert.Equal(1, File.ReadAllLines(Ini).Count(l => l.StartsWith("File:readme.txt=")));
-            fv.fielVersion = "2";
+            fv.fileVersion = "2";
             Assert.True(config.IsFileChanged(fv));
             Assert.Equal("综合类", config.Decrypt(config.GetJobType()));
         }

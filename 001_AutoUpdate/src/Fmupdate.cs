@@ -107,7 +107,7 @@ namespace AutoUpdate
                 {
                     FileVersionDetail fv = new FileVersionDetail();
                     fv.fileName = dr["fileName"].ToString();
-                    fv.fielVersion = dr["Version"].ToString();
+                    fv.fileVersion = dr["Version"].ToString();
                     fv.jobType = dr["jobType"].ToString();
                     fv.URL = dr["URL"].ToString();
                     fileList.Add(fv);
@@ -130,10 +130,10 @@ namespace AutoUpdate
                                 FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(localPath);
                                 try
                                 {
-                                    if (fv.fielVersion != fvi.FileVersion)
+                                    if (fv.fileVersion != fvi.FileVersion)
                                     {
                                         //添加到ListView中
-                                        string[] itemArray = { fv.fileName, fv.fielVersion, fv.jobType, "" };
+                                        string[] itemArray = { fv.fileName, fv.fileVersion, fv.jobType, "" };
                                         ListViewItem lvi = new ListViewItem(itemArray);
                                         lvi.Tag = fv;
                                         this.lvUpdateList.Items.Add(lvi);
@@ -150,7 +150,7 @@ namespace AutoUpdate
                                 if (sm.IsFileChanged(fv))
                                 {
                                     //添加到ListView中
-                                    string[] itemArray = { fv.fileName, fv.fielVersion, fv.jobType, "" };
+                                    string[] itemArray = { fv.fileName, fv.fileVersion, fv.jobType, "" };
                                     ListViewItem lvi = new ListViewItem(itemArray);
                                     lvi.Tag = fv;
                                     this.lvUpdateList.Items.Add(lvi);
@@ -161,7 +161,7 @@ namespace AutoUpdate
                         else
                         {
                             //添加到ListView中
-                            string[] itemArray = { fv.fileName, fv.fielVersion, fv.jobType, "" };
+                            string[] itemArray = { fv.fileName, fv.fileVersion, fv.jobType, "" };
                             ListViewItem lvi = new ListViewItem(itemArray);
                             lvi.Tag = fv;
                             this.lvUpdateList.Items.Add(lvi);

@@ -52,7 +52,7 @@ namespace AutoUpdate
         public bool IsFileChanged(FileVersionDetail fv)
         {
             string saved;
-            return !read().TryGetValue("File:" + fv.fileName, out saved) || saved.Split('|')[0] != fv.fielVersion;
+            return !read().TryGetValue("File:" + fv.fileName, out saved) || saved.Split('|')[0] != fv.fileVersion;
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace AutoUpdate
         {
             List<string> lines = new List<string>(File.ReadAllLines(path, Encoding.UTF8));
             lines.RemoveAll(l => l.StartsWith("File:" + fv.fileName + "="));
-            lines.Add(string.Format("File:{0}={1}|{2}", fv.fileName, fv.fielVersion, fv.fileSize));
+            lines.Add(string.Format("File:{0}={1}|{2}", fv.fileName, fv.fileVersion, fv.fileSize));
             File.WriteAllLines(path, lines.ToArray(), new UTF8Encoding(false));
         }
     }

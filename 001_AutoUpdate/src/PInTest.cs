@@ -165,7 +165,7 @@ namespace AutoUpdate
         /// <summary>
         /// 获取短文翻译
         /// </summary>
-        public string getTransLastion(string connectStr3)
+        public string getTranslation(string connectStr3)
         {
             string str = string.Empty;
             using (OleDbConnection conn = new OleDbConnection(connectStr3))

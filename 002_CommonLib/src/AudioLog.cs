@@ -80,8 +80,8 @@ namespace CommonLib {
         /// <summary>
         /// Needs TestID from initLog; any other value updates no row and gives no error.
         /// </summary>
-        public void updateLog(string conncetStr) {
-            using(OleDbConnection conn = new OleDbConnection(conncetStr)) {
+        public void updateLog(string connectStr) {
+            using(OleDbConnection conn = new OleDbConnection(connectStr)) {
                 conn.Open();
                 using(OleDbCommand cmd = conn.CreateCommand()) {
                     try {

@@ -155,8 +155,8 @@ namespace CommonLib {
         /// Fills in end time, choices and score on the ExamLog row that initLog opened; a TestID
         /// that matches no row writes nothing and gives no error.
         /// </summary>
-        public void updateLog(string conncetStr) {
-            using(OleDbConnection conn = new OleDbConnection(conncetStr)) {
+        public void updateLog(string connectStr) {
+            using(OleDbConnection conn = new OleDbConnection(connectStr)) {
                 conn.Open();
                 using(OleDbCommand cmd = conn.CreateCommand()) {
                     try {

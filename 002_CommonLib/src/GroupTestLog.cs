@@ -105,8 +105,8 @@ namespace CommonLib {
         /// Requires TestID from initLog; with the default of 0 the update matches no row and
         /// nothing is written, without an error.
         /// </summary>
-        public void updateLog(string conncetStr) {
-            using(OleDbConnection conn = new OleDbConnection(conncetStr)) {
+        public void updateLog(string connectStr) {
+            using(OleDbConnection conn = new OleDbConnection(connectStr)) {
                 conn.Open();
                 using(OleDbCommand cmd = conn.CreateCommand()) {
                     try {

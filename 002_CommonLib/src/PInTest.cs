@@ -123,7 +123,7 @@ namespace CommonLib
             return pContent;
         }
 
-        public string getTransLastion(string connectStr)
+        public string getTranslation(string connectStr)
         {
             string pContent = string.Empty;
             using (OleDbConnection conn = new OleDbConnection(connectStr))

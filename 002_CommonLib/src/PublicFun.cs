@@ -594,7 +594,7 @@ namespace CommonLib
         /// <summary>
         /// 文件版本
         /// </summary>
-        public string fielVersion
+        public string fileVersion
         {
             get { return FileVersion_f; }
             set { FileVersion_f = value; }

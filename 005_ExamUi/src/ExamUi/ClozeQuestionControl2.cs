@@ -827,7 +827,7 @@ namespace ExamUi
             try
             {
                 this.webContent.DocumentText = string.Format("<p><b>[{0}]&nbsp;第六部分：完形填空(第51～65题，每题l分，共15分)</b>", this.currentPaper.QH) + this.PList[currentPidIndex].getContent(this.connectStr3);
-                this.webTrans.DocumentText = string.Format("<p><b>全文翻译</b>", new object[0]) + this.PList[currentPidIndex].getTransLastion(this.connectStr3);
+                this.webTrans.DocumentText = string.Format("<p><b>全文翻译</b>", new object[0]) + this.PList[currentPidIndex].getTranslation(this.connectStr3);
                 // Each new passage starts with the translation collapsed. The button's Text and
                 // Tag are reset so its next click opens the pane again.
                 this.splitContainer1.Panel2Collapsed = true;

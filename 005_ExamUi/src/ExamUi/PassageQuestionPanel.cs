@@ -869,7 +869,7 @@ namespace ExamUi
 			try
 			{
 				this.webContent.DocumentText = string.Format("<p><b>[{0}]&nbsp;第三部分：概括大意与完成句子(第23～30题，每题1分，共8分)</b>", this.currentPaper.QH) + this.PList[currentPidIndex].getContent(this.connectStr3);
-				this.webTrans.DocumentText = string.Format("<p><b>全文翻译</b>", new object[0]) + this.PList[currentPidIndex].getTransLastion(this.connectStr3);
+				this.webTrans.DocumentText = string.Format("<p><b>全文翻译</b>", new object[0]) + this.PList[currentPidIndex].getTranslation(this.connectStr3);
 				this.splitContainer1.Panel2Collapsed = true;
 				this.btnTrans.Text = "全文翻译";
 				// Each new passage starts with the translation hidden, and the button returns to

@@ -70,7 +70,7 @@ namespace ExamUi
                 btnTrans.Visible = content.Length > 0;
                 if (btnTrans.Visible)
                 {
-                    webTrans.DocumentText = "<p><b>全文翻译</b>" + PList[pidIndex].getTransLastion(connectStr3);
+                    webTrans.DocumentText = "<p><b>全文翻译</b>" + PList[pidIndex].getTranslation(connectStr3);
                 }
                 splitContainer1.Panel2Collapsed = true;
                 btnTrans.Text = "全文翻译";

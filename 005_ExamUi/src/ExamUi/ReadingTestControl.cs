@@ -299,7 +299,7 @@ namespace ExamUI
                     (currentPidIndex + 1).ToString(), PList.Count.ToString(), currentQgroup.GroupName)
                                           + PList[currentPidIndex].getContent(this.connectStr3);
                 webTrans.DocumentText = string.Format("<p><b>全文翻译</b>")
-                                        + PList[currentPidIndex].getTransLastion(this.connectStr3);
+                                        + PList[currentPidIndex].getTranslation(this.connectStr3);
                 // Every new passage starts with the translation hidden, and the toggle Tag is
                 // reset to 1 so the next click shows it.
                 splitContainer1.Panel2Collapsed = true;
