@@ -89,10 +89,9 @@ namespace CommonLib
                     r.Close();
                     // Details are loaded only after the reader is closed. Each call gets the
                     // connection string, not this open connection.
-                    foreach (PInTest p1 in p2s)
+                    foreach (PInTest p2 in p2s)
                     {
-                        p = p1;
-                        p.getQInTest(connectStr3);
+                        p2.getQInTest(connectStr3);
                     }
                     PaperParts.Add(p2s);
 
@@ -110,10 +109,9 @@ namespace CommonLib
                     // Q3 items also load two choice sets, and Q5 items below load one.
                     foreach (PInTest p3 in p3s)
                     {
-                        p = p3;
-                        p.getQInTest(connectStr3);
-                        p.getQ3ChoiceGKDY(connectStr3);
-                        p.getQ3ChoiceWCJZ(connectStr3);
+                        p3.getQInTest(connectStr3);
+                        p3.getQ3ChoiceGKDY(connectStr3);
+                        p3.getQ3ChoiceWCJZ(connectStr3);
                     }
                     PaperParts.Add(p3s);
 
@@ -130,8 +128,7 @@ namespace CommonLib
                     r.Close();
                     foreach (PInTest p4 in p4s)
                     {
-                        p = p4;
-                        p.getQInTest(connectStr3);
+                        p4.getQInTest(connectStr3);
                     }
                     PaperParts.Add(p4s);
 
@@ -148,9 +145,8 @@ namespace CommonLib
                     r.Close();
                     foreach (PInTest p5 in p5s)
                     {
-                        p = p5;
-                        p.getQInTest(connectStr3);
-                        p.getQ5Choice(connectStr3);
+                        p5.getQInTest(connectStr3);
+                        p5.getQ5Choice(connectStr3);
                     }
                     PaperParts.Add(p5s);
 
@@ -167,8 +163,7 @@ namespace CommonLib
                     r.Close();
                     foreach (PInTest p6 in p6s)
                     {
-                        p = p6;
-                        p.getQInTest(connectStr3);
+                        p6.getQInTest(connectStr3);
                     }
                     PaperParts.Add(p6s);
                 }
@@ -192,7 +187,7 @@ namespace CommonLib
                         cmd.CommandText = string.Format("select count(*) from examLog where paperID = {0} and examMode = 'XL'", PaperID.ToString());
                         int times = Convert.ToInt32(cmd.ExecuteScalar());
                         // The sum is queried only when at least one row exists.
-                        if (times == 0) returnStr = string.Format("未对此试卷进行过模拟考试/练习", new object[] { }); else
+                        if (times == 0) returnStr = "未对此试卷进行过模拟考试/练习"; else
                         {
                             cmd.CommandText = string.Format("SELECT sum(datediff('s',starteddate,endeddate)) from examLog where paperID = {0} and examMode = 'XL'", PaperID.ToString());
                             int totalSecond = Convert.ToInt32(cmd.ExecuteScalar());
@@ -224,7 +219,7 @@ namespace CommonLib
                     {
                         cmd.CommandText = string.Format("select count(*) from examLog where paperID = {0} and examMode = 'KS'", PaperID.ToString());
                         int times = Convert.ToInt32(cmd.ExecuteScalar());
-                        if (times == 0) returnStr = string.Format("未对此试卷进行过模拟考试/练习", new object[] { }); else
+                        if (times == 0) returnStr = "未对此试卷进行过模拟考试/练习"; else
                         {
                             // The average divides the sum by the row count taken above. For
                             // example, scores 80, 90 and 85 give 255 / 3 = 85.

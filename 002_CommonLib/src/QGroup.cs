@@ -31,7 +31,7 @@ namespace CommonLib
                 using (OleDbCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = "Select * from dbo_QGroup where QType = @QType";
-                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = (object)tp ?? string.Empty;
+                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = tp ?? string.Empty;
                     OleDbDataReader result = cmd.ExecuteReader();
                     while (result.Read())
                     {

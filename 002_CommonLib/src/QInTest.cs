@@ -115,7 +115,7 @@ namespace CommonLib
                 using (OleDbCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = "select * from Qmemo where QType = @QType and QID = @QID";
-                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = (object)this.QType ?? string.Empty;
+                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = this.QType ?? string.Empty;
                     cmd.Parameters.Add("@QID", System.Data.OleDb.OleDbType.Integer).Value = this.QID;
                     OleDbDataReader rs = cmd.ExecuteReader();
                     if (rs.HasRows)
@@ -193,7 +193,7 @@ namespace CommonLib
                 using (OleDbCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = "delete from QMemo where QType = @QType and QID = @QID";
-                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = (object)this.QType ?? string.Empty;
+                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = this.QType ?? string.Empty;
                     cmd.Parameters.Add("@QID", System.Data.OleDb.OleDbType.Integer).Value = this.QID;
                     try
                     {
@@ -218,7 +218,7 @@ namespace CommonLib
                 using (OleDbCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = "select count(*) from QMemo where QType = @QType and QID = @QID";
-                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = (object)this.QType ?? string.Empty;
+                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = this.QType ?? string.Empty;
                     cmd.Parameters.Add("@QID", System.Data.OleDb.OleDbType.Integer).Value = this.QID;
                     // Any nonzero count counts as having a note. The count is narrowed to Int16,
                     // which throws above 32767.
@@ -248,7 +248,7 @@ namespace CommonLib
                 using (OleDbCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = "select count(*) from QRemark where QType = @QType and QID = @QID";
-                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = (object)this.QType ?? string.Empty;
+                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = this.QType ?? string.Empty;
                     cmd.Parameters.Add("@QID", System.Data.OleDb.OleDbType.Integer).Value = this.QID;
                     int r = Convert.ToInt16(cmd.ExecuteScalar());
                     if (r == 0)
@@ -277,7 +277,7 @@ namespace CommonLib
                 using (OleDbCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = "insert into QRemark(QType,QID,AddedDate) values(@QType,@QID,now())";
-                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = (object)this.QType ?? string.Empty;
+                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = this.QType ?? string.Empty;
                     cmd.Parameters.Add("@QID", System.Data.OleDb.OleDbType.Integer).Value = this.QID;
                     try
                     {
@@ -304,7 +304,7 @@ namespace CommonLib
                 using (OleDbCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = "delete from QRemark where QType = @QType and QID = @QID";
-                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = (object)this.QType ?? string.Empty;
+                    cmd.Parameters.Add("@QType", System.Data.OleDb.OleDbType.VarWChar).Value = this.QType ?? string.Empty;
                     cmd.Parameters.Add("@QID", System.Data.OleDb.OleDbType.Integer).Value = this.QID;
                     try
                     {
