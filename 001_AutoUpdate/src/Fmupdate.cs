@@ -31,7 +31,7 @@ namespace AutoUpdate
         private string tempUpdatePath = string.Empty;//临时路径
         private int availableUpdate = 0;//可下载文件数
         string mainAppExe = "";
-        private LocalConfig sm;
+        private LocalConfig localConfig;
         private string jobType = "";
 
         public Fmupdate()
@@ -77,11 +77,11 @@ namespace AutoUpdate
                 base.Dispose();
                 return;
             }
-            sm = new LocalConfig();
-            jobType = sm.Decrypt(sm.GetJobType());
-            String connectStr3 = sm.Decrypt(sm.GetServiceUrl()).Replace("Splash", @"/");
+            localConfig = new LocalConfig();
+            jobType = localConfig.Decrypt(localConfig.GetJobType());
+            String serviceUrl = localConfig.Decrypt(localConfig.GetServiceUrl()).Replace("Splash", @"/");
 
-            switch (sm.Decrypt(sm.GetJobType()))
+            switch (localConfig.Decrypt(localConfig.GetJobType()))
             {
                 case "综合类":
                     jobType = "ZH";
@@ -98,7 +98,7 @@ namespace AutoUpdate
             try
             {
                 //新建web服务对象
-                WebService ws  = new WebService(connectStr3);
+                WebService ws  = new WebService(serviceUrl);
                 //返回下载列表
                 DataSet ds = ws.getFileVersion2(jobType);
                 //构造一个FileVersionDetail集合
@@ -113,9 +113,8 @@ namespace AutoUpdate
                     fileList.Add(fv);
                 }
 
-                foreach (FileVersionDetail itemFile in fileList)
+                foreach (FileVersionDetail fv in fileList)
                 {
-                    FileVersionDetail fv = itemFile;
                     //如果当前文件适合于当前job
                     if (fv.jobType.Equals("ALL") || fv.jobType == jobType)
                     {
@@ -147,7 +146,7 @@ namespace AutoUpdate
                             }
                             else
                             {
-                                if (sm.IsFileChanged(fv))
+                                if (localConfig.IsFileChanged(fv))
                                 {
                                     //添加到ListView中
                                     string[] itemArray = { fv.fileName, fv.fileVersion, fv.jobType, "" };
@@ -228,27 +227,25 @@ namespace AutoUpdate
                 try
                 {
                     //创建WebRequest对象
-                    WebRequest reqFTP = WebRequest.Create(url);
+                    WebRequest request = WebRequest.Create(url);
                     //响应文件下载请求
-                    WebResponse ftpRp = reqFTP.GetResponse();
-                    mlen = ftpRp.ContentLength;
+                    WebResponse response = request.GetResponse();
+                    mlen = response.ContentLength;
                     //获取响应流
-                    Stream strmRp = ftpRp.GetResponseStream();
+                    Stream responseStream = response.GetResponseStream();
                     //服务器未给出长度时，先把整个响应读入内存
                     if (mlen < 0)
                     {
                         MemoryStream whole = new MemoryStream();
-                        strmRp.CopyTo(whole);
-                        strmRp.Close();
+                        responseStream.CopyTo(whole);
+                        responseStream.Close();
                         whole.Position = 0;
-                        strmRp = whole;
+                        responseStream = whole;
                         mlen = whole.Length;
                     }
                     lbState.Text = "正在下载更新文件,请稍后...";
                     pbDownFile.Value = 0;
                     pbDownFile.Maximum = (int)mlen;
-                    //以流的形式读取响应流
-                    StreamReader rdStream = new StreamReader(strmRp);
                     //创建文件下载缓冲区
                     byte[] bufferArray = new byte[mlen];
                     //需要读取的总字节数
@@ -258,7 +255,7 @@ namespace AutoUpdate
                     while (mlen > 0)//循环下载
                     {
                         Application.DoEvents();
-                        int n = strmRp.Read(bufferArray, readed, toRead);
+                        int n = responseStream.Read(bufferArray, readed, toRead);
                         if (n == 0) break;
                         readed += n;
                         toRead -= n;
@@ -272,24 +269,23 @@ namespace AutoUpdate
 
 
                     string tempFile = tempUpdatePath + upFile;
-                    CreateDirtory(tempFile);
+                    CreateDirectory(tempFile);
                     //写临时文件
                     FileStream localFile = new FileStream(tempFile, FileMode.Create, FileAccess.Write);
                     localFile.Write(bufferArray, 0, bufferArray.Length);
                     //关闭响应流，或称关闭下载
-                    strmRp.Close();
-                    rdStream.Close();
+                    responseStream.Close();
                     localFile.Close();
                     FileInfo fl = new FileInfo(tempFile);
                     fv.fileSize = fl.Length.ToString();
                     //End本地准备工作
                     File.Copy(tempFile, Application.StartupPath + "//" + upFile, true);
                     File.Delete(tempFile);
-                    sm.SaveFileVersion(fv);
+                    localConfig.SaveFileVersion(fv);
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(fv.fileName + "下载失败！" + e.Message.ToString(), "错误", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    MessageBox.Show(fv.fileName + "下载失败！" + e.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
             }
             InvalidateControl();
@@ -311,15 +307,15 @@ namespace AutoUpdate
             }
         }
         //根据文件路径创建文件夹
-        void CreateDirtory(string path)
+        void CreateDirectory(string path)
         {
             if (!File.Exists(path))
             {
-                string[] solder = path.Split('\\');
+                string[] folders = path.Split('\\');
                 string spath = string.Empty;
-                for (int i = 0; i < solder.Length - 1; i++)
+                for (int i = 0; i < folders.Length - 1; i++)
                 {
-                    spath = spath + solder[i].Trim() + "\\";
+                    spath = spath + folders[i].Trim() + "\\";
                     if (!Directory.Exists(spath))
                         Directory.CreateDirectory(spath);
                 }
@@ -332,18 +328,18 @@ namespace AutoUpdate
             {
                 Directory.CreateDirectory(objPath);
             }
-            string[] file = Directory.GetFiles(sourcePath);
-            for (int i = 0; i < file.Length; i++)
+            string[] files = Directory.GetFiles(sourcePath);
+            for (int i = 0; i < files.Length; i++)
             {
-                string[] files = file[i].Split('\\');
-                File.Copy(file[i], objPath + "\\" + files[files.Length - 1], true);
+                string[] fileParts = files[i].Split('\\');
+                File.Copy(files[i], objPath + "\\" + fileParts[fileParts.Length - 1], true);
             }
 
-            string[] botton = Directory.GetDirectories(sourcePath);
-            for (int i = 0; i < botton.Length; i++)
+            string[] directories = Directory.GetDirectories(sourcePath);
+            for (int i = 0; i < directories.Length; i++)
             {
-                string[] bottons = botton[i].Split('\\');
-                CopyFile(botton[i], objPath + "\\" + bottons[bottons.Length - 1]);
+                string[] directoryParts = directories[i].Split('\\');
+                CopyFile(directories[i], objPath + "\\" + directoryParts[directoryParts.Length - 1]);
             }
         }
 

@@ -75,7 +75,7 @@ namespace AutoUpdate
                 using (OleDbCommand cmdtmp = conntmp.CreateCommand())
                 {
                     cmdtmp.CommandText = "Select * from dbo_QGroup where QType = ?";
-                    cmdtmp.Parameters.AddWithValue("@QType", (object)tp ?? string.Empty);
+                    cmdtmp.Parameters.AddWithValue("@QType", tp ?? string.Empty);
                     OleDbDataReader drtmp = cmdtmp.ExecuteReader();
                     while (drtmp.Read())
                     {
