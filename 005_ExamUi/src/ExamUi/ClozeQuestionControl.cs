@@ -119,7 +119,7 @@ namespace ExamUi
                 //加载PInTest表中文章内容
                 webContent.DocumentText = string.Format("<p><b>[{0}]&nbsp;第五部分：补全短文((第46～50题，每题2分，共10分)</b>", (currentPidIndex + 1).ToString(), PList.Count.ToString(), currentPaper.QH) +
                                                    this.PList[currentPidIndex].getContent(this.connectStr3);
-                webTrans.DocumentText = string.Format("<p><b>全文翻译</b>", new object()) + this.PList[currentPidIndex].getTranslation(this.connectStr3);
+                webTrans.DocumentText = "<p><b>全文翻译</b>" + this.PList[currentPidIndex].getTranslation(this.connectStr3);
                 // Each newly loaded passage starts with the translation hidden and the button
                 // reset to its "show" state.
                 splitContainer1.Panel2Collapsed = true;
@@ -369,9 +369,8 @@ namespace ExamUi
                 pbIsRight.Image = ExamUI.Properties.Resources.wrong;
             }
 
-            // char 0 and char.MinValue are the same value. Either one means "not answered" and
-            // shows the notice.
-            if (QList[index].UserAnswer == 0 || QList[index].UserAnswer == char.MinValue)
+            // char 0 means "not answered" and shows the notice.
+            if (QList[index].UserAnswer == 0)
             {
                 lblErrInfo.Visible = true;
             }

@@ -109,12 +109,12 @@ namespace ExamUi
 
         private void btnMemo_Click(object sender, EventArgs e)
         {
-            FrmMemo memo1 = new FrmMemo();
-            memo1.connectStr = this.connectStr;
-            memo1.currentQ = this.QList[this.currentQidIndex];
+            FrmMemo memo = new FrmMemo();
+            memo.connectStr = this.connectStr;
+            memo.currentQ = this.QList[this.currentQidIndex];
             // Yes shows the note icon and No hides it. Any other dialog result leaves the icon as
             // it was.
-            switch (memo1.ShowDialog())
+            switch (memo.ShowDialog())
             {
                 case DialogResult.Yes:
                     this.pbMemo.Visible = true;
@@ -186,9 +186,9 @@ namespace ExamUi
                     }
                     catch (Exception exception)
                     {
-                        MessageDialog dlg3 = new MessageDialog();
-                        dlg3.message = "在取消标识该题目时发生异常！\n" + exception.Message;
-                        dlg3.ShowDialog();
+                        MessageDialog dlg = new MessageDialog();
+                        dlg.message = "在取消标识该题目时发生异常！\n" + exception.Message;
+                        dlg.ShowDialog();
                     }
                     break;
 
@@ -200,11 +200,11 @@ namespace ExamUi
                         ((Button) sender).Text = "取消标识";
                         ((Button) sender).Tag = 0;
                     }
-                    catch (Exception exception2)
+                    catch (Exception exception)
                     {
-                        MessageDialog dlg2 = new MessageDialog();
-                        dlg2.message = "在标识该题目时发生异常！\n" + exception2.Message;
-                        dlg2.ShowDialog();
+                        MessageDialog dlg = new MessageDialog();
+                        dlg.message = "在标识该题目时发生异常！\n" + exception.Message;
+                        dlg.ShowDialog();
                     }
                     break;
             }
@@ -346,15 +346,15 @@ namespace ExamUi
             this.panel1.Location = new Point(0, 0);
             this.panel1.Name = "panel1";
             this.panel1.Padding = new Padding(10);
-            this.panel1.Size = new Size(0x337, 0x2e5);
-            this.panel1.TabIndex = 0x15;
+            this.panel1.Size = new Size(823, 741);
+            this.panel1.TabIndex = 21;
             this.pnlMain.Controls.Add(this.panel6);
             this.pnlMain.Controls.Add(this.panel2);
             this.pnlMain.Dock = DockStyle.Fill;
             this.pnlMain.Location = new Point(11, 11);
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Padding = new Padding(5);
-            this.pnlMain.Size = new Size(0x321, 0x253);
+            this.pnlMain.Size = new Size(801, 595);
             this.pnlMain.TabIndex = 13;
             this.panel6.BackColor = Color.Transparent;
             this.panel6.Controls.Add(this.panel8);
@@ -362,7 +362,7 @@ namespace ExamUi
             this.panel6.Location = new Point(5, 5);
             this.panel6.Name = "panel6";
             this.panel6.Padding = new Padding(0, 0, 0, 5);
-            this.panel6.Size = new Size(0x317, 0x1c5);
+            this.panel6.Size = new Size(791, 453);
             this.panel6.TabIndex = 1;
             this.panel8.BackColor = Color.DodgerBlue;
             this.panel8.Controls.Add(this.panel10);
@@ -370,14 +370,14 @@ namespace ExamUi
             this.panel8.Dock = DockStyle.Fill;
             this.panel8.Location = new Point(0, 0);
             this.panel8.Name = "panel8";
-            this.panel8.Size = new Size(0x317, 0x1c0);
+            this.panel8.Size = new Size(791, 448);
             this.panel8.TabIndex = 0;
             this.panel10.Controls.Add(this.splitContainer1);
             this.panel10.Dock = DockStyle.Fill;
-            this.panel10.Location = new Point(0x43, 0);
+            this.panel10.Location = new Point(67, 0);
             this.panel10.Name = "panel10";
             this.panel10.Padding = new Padding(3);
-            this.panel10.Size = new Size(0x2d4, 0x1c0);
+            this.panel10.Size = new Size(724, 448);
             this.panel10.TabIndex = 1;
             this.splitContainer1.Dock = DockStyle.Fill;
             this.splitContainer1.Location = new Point(3, 3);
@@ -385,15 +385,15 @@ namespace ExamUi
             this.splitContainer1.Panel1.Controls.Add(this.webContent);
             this.splitContainer1.Panel2.Controls.Add(this.webTrans);
             this.splitContainer1.Panel2Collapsed = true;
-            this.splitContainer1.Size = new Size(0x2ce, 0x1ba);
-            this.splitContainer1.SplitterDistance = 0xed;
+            this.splitContainer1.Size = new Size(718, 442);
+            this.splitContainer1.SplitterDistance = 237;
             this.splitContainer1.SplitterWidth = 3;
             this.splitContainer1.TabIndex = 1;
             this.webContent.Dock = DockStyle.Fill;
             this.webContent.Location = new Point(0, 0);
             this.webContent.MinimumSize = new Size(20, 20);
             this.webContent.Name = "webContent";
-            this.webContent.Size = new Size(0x2ce, 0x1ba);
+            this.webContent.Size = new Size(718, 442);
             this.webContent.TabIndex = 0;
             this.webTrans.Dock = DockStyle.Fill;
             this.webTrans.Location = new Point(0, 0);
@@ -405,14 +405,14 @@ namespace ExamUi
             this.panel9.Dock = DockStyle.Left;
             this.panel9.Location = new Point(0, 0);
             this.panel9.Name = "panel9";
-            this.panel9.Size = new Size(0x43, 0x1c0);
+            this.panel9.Size = new Size(67, 448);
             this.panel9.TabIndex = 0;
             this.label2.Dock = DockStyle.Fill;
-            this.label2.Font = new Font("Microsoft YaHei", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.label2.Font = new Font("Microsoft YaHei", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.label2.ForeColor = Color.White;
             this.label2.Location = new Point(0, 0);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x43, 0x1c0);
+            this.label2.Size = new Size(67, 448);
             this.label2.TabIndex = 0;
             this.label2.Text = "题\r\n目\r\n内\r\n容";
             this.label2.TextAlign = ContentAlignment.MiddleCenter;
@@ -422,14 +422,14 @@ namespace ExamUi
             this.panel2.Dock = DockStyle.Bottom;
             this.panel2.Location = new Point(5, 458);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x317, 0x84);
+            this.panel2.Size = new Size(791, 132);
             this.panel2.TabIndex = 0;
             this.panel4.Controls.Add(this.pnlXX);
             this.panel4.Dock = DockStyle.Fill;
-            this.panel4.Location = new Point(0x43, 0);
+            this.panel4.Location = new Point(67, 0);
             this.panel4.Name = "panel4";
             this.panel4.Padding = new Padding(3);
-            this.panel4.Size = new Size(0x2d4, 0x84);
+            this.panel4.Size = new Size(724, 132);
             this.panel4.TabIndex = 1;
             this.pnlXX.BackColor = Color.Cornsilk;
             this.pnlXX.Controls.Add(this.lbChD);
@@ -445,22 +445,22 @@ namespace ExamUi
             this.pnlXX.Location = new Point(3, 3);
             this.pnlXX.Name = "pnlXX";
             this.pnlXX.Padding = new Padding(10);
-            this.pnlXX.Size = new Size(0x2ce, 0x7e);
+            this.pnlXX.Size = new Size(718, 126);
             this.pnlXX.TabIndex = 0;
             this.lbChD.AutoSize = true;
             this.lbChD.Font = new Font("Verdana", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lbChD.Location = new Point(0x1b, 0x62);
+            this.lbChD.Location = new Point(27, 98);
             this.lbChD.Name = "lbChD";
-            this.lbChD.Size = new Size(0x1a, 14);
-            this.lbChD.TabIndex = 0x13;
+            this.lbChD.Size = new Size(26, 14);
+            this.lbChD.TabIndex = 19;
             this.lbChD.Text = "[D]";
             this.rbD.AutoSize = true;
-            this.rbD.BaseColor = Color.FromArgb(0x33, 0xa1, 0xe0);
-            this.rbD.Font = new Font("SimSun", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.rbD.Location = new Point(13, 0x63);
+            this.rbD.BaseColor = Color.FromArgb(51, 161, 224);
+            this.rbD.Font = new Font("SimSun", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.rbD.Location = new Point(13, 99);
             this.rbD.Name = "rbD";
             this.rbD.Size = new Size(14, 13);
-            this.rbD.TabIndex = 0x10;
+            this.rbD.TabIndex = 16;
             this.rbD.TabStop = true;
             this.rbD.Tag = "D";
             this.rbD.UseVisualStyleBackColor = true;
@@ -469,34 +469,34 @@ namespace ExamUi
             this.lblTitle.Font = new Font("Verdana", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblTitle.Location = new Point(10, 10);
             this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new Size(0x2ba, 0x17);
+            this.lblTitle.Size = new Size(698, 23);
             this.lblTitle.TabIndex = 15;
             this.lblTitle.Text = "label9";
             this.lbChC.AutoSize = true;
             this.lbChC.Font = new Font("Verdana", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lbChC.Location = new Point(0x1b, 0x4d);
+            this.lbChC.Location = new Point(27, 77);
             this.lbChC.Name = "lbChC";
-            this.lbChC.Size = new Size(0x1a, 14);
+            this.lbChC.Size = new Size(26, 14);
             this.lbChC.TabIndex = 14;
             this.lbChC.Text = "[C]";
             this.lbChB.AutoSize = true;
             this.lbChB.Font = new Font("Verdana", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lbChB.Location = new Point(0x1b, 0x38);
+            this.lbChB.Location = new Point(27, 56);
             this.lbChB.Name = "lbChB";
-            this.lbChB.Size = new Size(0x19, 14);
+            this.lbChB.Size = new Size(25, 14);
             this.lbChB.TabIndex = 13;
             this.lbChB.Text = "[B]";
             this.lbChA.AutoSize = true;
             this.lbChA.Font = new Font("Verdana", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lbChA.Location = new Point(0x1b, 0x23);
+            this.lbChA.Location = new Point(27, 35);
             this.lbChA.Name = "lbChA";
-            this.lbChA.Size = new Size(0x19, 14);
+            this.lbChA.Size = new Size(25, 14);
             this.lbChA.TabIndex = 12;
             this.lbChA.Text = "[A]";
             this.rbC.AutoSize = true;
-            this.rbC.BaseColor = Color.FromArgb(0x33, 0xa1, 0xe0);
-            this.rbC.Font = new Font("SimSun", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.rbC.Location = new Point(13, 0x4e);
+            this.rbC.BaseColor = Color.FromArgb(51, 161, 224);
+            this.rbC.Font = new Font("SimSun", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.rbC.Location = new Point(13, 78);
             this.rbC.Name = "rbC";
             this.rbC.Size = new Size(14, 13);
             this.rbC.TabIndex = 10;
@@ -505,9 +505,9 @@ namespace ExamUi
             this.rbC.UseVisualStyleBackColor = true;
             this.rbC.Click += new EventHandler(this.SelectAnswer);
             this.rbB.AutoSize = true;
-            this.rbB.BaseColor = Color.FromArgb(0x33, 0xa1, 0xe0);
-            this.rbB.Font = new Font("SimSun", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.rbB.Location = new Point(13, 0x39);
+            this.rbB.BaseColor = Color.FromArgb(51, 161, 224);
+            this.rbB.Font = new Font("SimSun", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.rbB.Location = new Point(13, 57);
             this.rbB.Name = "rbB";
             this.rbB.Size = new Size(14, 13);
             this.rbB.TabIndex = 9;
@@ -516,9 +516,9 @@ namespace ExamUi
             this.rbB.UseVisualStyleBackColor = true;
             this.rbB.Click += new EventHandler(this.SelectAnswer);
             this.rbA.AutoSize = true;
-            this.rbA.BaseColor = Color.FromArgb(0x33, 0xa1, 0xe0);
-            this.rbA.Font = new Font("SimSun", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.rbA.Location = new Point(13, 0x24);
+            this.rbA.BaseColor = Color.FromArgb(51, 161, 224);
+            this.rbA.Font = new Font("SimSun", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.rbA.Location = new Point(13, 36);
             this.rbA.Name = "rbA";
             this.rbA.Size = new Size(14, 13);
             this.rbA.TabIndex = 8;
@@ -530,14 +530,14 @@ namespace ExamUi
             this.panel3.Dock = DockStyle.Left;
             this.panel3.Location = new Point(0, 0);
             this.panel3.Name = "panel3";
-            this.panel3.Size = new Size(0x43, 0x84);
+            this.panel3.Size = new Size(67, 132);
             this.panel3.TabIndex = 0;
             this.label3.Dock = DockStyle.Fill;
-            this.label3.Font = new Font("Microsoft YaHei", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.label3.Font = new Font("Microsoft YaHei", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.label3.ForeColor = Color.White;
             this.label3.Location = new Point(0, 0);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x43, 0x84);
+            this.label3.Size = new Size(67, 132);
             this.label3.TabIndex = 1;
             this.label3.Text = "选\r\n项";
             this.label3.TextAlign = ContentAlignment.MiddleCenter;
@@ -547,48 +547,48 @@ namespace ExamUi
             this.pnlToolBtn.Controls.Add(this.panel17);
             this.pnlToolBtn.Controls.Add(this.panel14);
             this.pnlToolBtn.Dock = DockStyle.Bottom;
-            this.pnlToolBtn.Location = new Point(11, 0x25e);
+            this.pnlToolBtn.Location = new Point(11, 606);
             this.pnlToolBtn.Name = "pnlToolBtn";
             this.pnlToolBtn.Padding = new Padding(5, 0, 5, 0);
-            this.pnlToolBtn.Size = new Size(0x321, 0x1f);
+            this.pnlToolBtn.Size = new Size(801, 31);
             this.pnlToolBtn.TabIndex = 12;
             this.panel13.Controls.Add(this.btnNext);
             this.panel13.Controls.Add(this.btnPre);
             this.panel13.Dock = DockStyle.Right;
-            this.panel13.Location = new Point(0x152, 0);
+            this.panel13.Location = new Point(338, 0);
             this.panel13.Name = "panel13";
-            this.panel13.Size = new Size(0x85, 0x1f);
+            this.panel13.Size = new Size(133, 31);
             this.panel13.TabIndex = 8;
-            this.btnNext.BaseColor = Color.FromArgb(0x18, 0x77, 0xb3);
+            this.btnNext.BaseColor = Color.FromArgb(24, 119, 179);
             this.btnNext.ForeColor = Color.White;
-            this.btnNext.Location = new Point(0x42, 3);
+            this.btnNext.Location = new Point(66, 3);
             this.btnNext.Name = "btnNext";
-            this.btnNext.Size = new Size(60, 0x17);
-            this.btnNext.TabIndex = 0x11;
+            this.btnNext.Size = new Size(60, 23);
+            this.btnNext.TabIndex = 17;
             this.btnNext.Text = "下一题";
             this.btnNext.UseVisualStyleBackColor = true;
             this.btnNext.Click += new EventHandler(this.btnNext_Click);
-            this.btnPre.BaseColor = Color.FromArgb(0x18, 0x77, 0xb3);
+            this.btnPre.BaseColor = Color.FromArgb(24, 119, 179);
             this.btnPre.ForeColor = Color.White;
             this.btnPre.Location = new Point(0, 3);
             this.btnPre.Name = "btnPre";
-            this.btnPre.Size = new Size(60, 0x17);
-            this.btnPre.TabIndex = 0x10;
+            this.btnPre.Size = new Size(60, 23);
+            this.btnPre.TabIndex = 16;
             this.btnPre.Text = "上一题";
             this.btnPre.UseVisualStyleBackColor = true;
             this.btnPre.Click += new EventHandler(this.btnPre_Click);
             this.pnlSubmit.Controls.Add(this.buttonEx1);
             this.pnlSubmit.Dock = DockStyle.Right;
-            this.pnlSubmit.Location = new Point(0x1d7, 0);
+            this.pnlSubmit.Location = new Point(471, 0);
             this.pnlSubmit.Name = "pnlSubmit";
-            this.pnlSubmit.Size = new Size(0x41, 0x1f);
+            this.pnlSubmit.Size = new Size(65, 31);
             this.pnlSubmit.TabIndex = 7;
-            this.buttonEx1.BaseColor = Color.FromArgb(0x18, 0x77, 0xb3);
+            this.buttonEx1.BaseColor = Color.FromArgb(24, 119, 179);
             this.buttonEx1.ForeColor = Color.White;
             this.buttonEx1.Location = new Point(0, 3);
             this.buttonEx1.Name = "buttonEx1";
-            this.buttonEx1.Size = new Size(60, 0x17);
-            this.buttonEx1.TabIndex = 0x12;
+            this.buttonEx1.Size = new Size(60, 23);
+            this.buttonEx1.TabIndex = 18;
             this.buttonEx1.Text = "查看答案";
             this.buttonEx1.UseVisualStyleBackColor = true;
             this.buttonEx1.Click += new EventHandler(this.buttonEx1_Click);
@@ -601,21 +601,21 @@ namespace ExamUi
             this.panel17.Location = new Point(5, 0);
             this.panel17.Name = "panel17";
             this.panel17.Padding = new Padding(10, 3, 0, 3);
-            this.panel17.Size = new Size(0xc3, 0x1f);
+            this.panel17.Size = new Size(195, 31);
             this.panel17.TabIndex = 6;
             this.lblErrInfo.Dock = DockStyle.Left;
-            this.lblErrInfo.Location = new Point(0x84, 3);
+            this.lblErrInfo.Location = new Point(132, 3);
             this.lblErrInfo.Name = "lblErrInfo";
-            this.lblErrInfo.Size = new Size(0x4e, 0x19);
+            this.lblErrInfo.Size = new Size(78, 25);
             this.lblErrInfo.TabIndex = 6;
             this.lblErrInfo.Text = "此题未做";
             this.lblErrInfo.TextAlign = ContentAlignment.MiddleCenter;
             this.lblErrInfo.Visible = false;
             this.pbIsRight.Dock = DockStyle.Left;
             this.pbIsRight.Image = ExamUI.Properties.Resources.right;
-            this.pbIsRight.Location = new Point(0x66, 3);
+            this.pbIsRight.Location = new Point(102, 3);
             this.pbIsRight.Name = "pbIsRight";
-            this.pbIsRight.Size = new Size(30, 0x19);
+            this.pbIsRight.Size = new Size(30, 25);
             this.pbIsRight.SizeMode = PictureBoxSizeMode.Zoom;
             this.pbIsRight.TabIndex = 2;
             this.pbIsRight.TabStop = false;
@@ -623,7 +623,7 @@ namespace ExamUi
             this.pbSound.Dock = DockStyle.Left;
             this.pbSound.Location = new Point(70, 3);
             this.pbSound.Name = "pbSound";
-            this.pbSound.Size = new Size(0x20, 0x19);
+            this.pbSound.Size = new Size(32, 25);
             this.pbSound.SizeMode = PictureBoxSizeMode.Zoom;
             this.pbSound.TabIndex = 3;
             this.pbSound.TabStop = false;
@@ -632,7 +632,7 @@ namespace ExamUi
             this.pbMemo.Image = ExamUI.Properties.Resources.icon_备;
             this.pbMemo.Location = new Point(40, 3);
             this.pbMemo.Name = "pbMemo";
-            this.pbMemo.Size = new Size(30, 0x19);
+            this.pbMemo.Size = new Size(30, 25);
             this.pbMemo.SizeMode = PictureBoxSizeMode.Zoom;
             this.pbMemo.TabIndex = 0;
             this.pbMemo.TabStop = false;
@@ -642,7 +642,7 @@ namespace ExamUi
             this.pbRemark.Location = new Point(10, 3);
             this.pbRemark.Name = "pbRemark";
             this.pbRemark.Padding = new Padding(0, 0, 5, 0);
-            this.pbRemark.Size = new Size(30, 0x19);
+            this.pbRemark.Size = new Size(30, 25);
             this.pbRemark.SizeMode = PictureBoxSizeMode.Zoom;
             this.pbRemark.TabIndex = 1;
             this.pbRemark.TabStop = false;
@@ -652,55 +652,55 @@ namespace ExamUi
             this.panel14.Controls.Add(this.btnRemark);
             this.panel14.Controls.Add(this.btnMemo);
             this.panel14.Dock = DockStyle.Right;
-            this.panel14.Location = new Point(0x218, 0);
+            this.panel14.Location = new Point(536, 0);
             this.panel14.Name = "panel14";
-            this.panel14.Size = new Size(260, 0x1f);
+            this.panel14.Size = new Size(260, 31);
             this.panel14.TabIndex = 5;
-            this.btnTrans.BaseColor = Color.FromArgb(0x18, 0x77, 0xb3);
+            this.btnTrans.BaseColor = Color.FromArgb(24, 119, 179);
             this.btnTrans.ForeColor = Color.White;
-            this.btnTrans.Location = new Point(0xc6, 3);
+            this.btnTrans.Location = new Point(198, 3);
             this.btnTrans.Name = "btnTrans";
-            this.btnTrans.Size = new Size(60, 0x17);
-            this.btnTrans.TabIndex = 0x16;
+            this.btnTrans.Size = new Size(60, 23);
+            this.btnTrans.TabIndex = 22;
             this.btnTrans.Tag = "1";
             this.btnTrans.Text = "全文翻译";
             this.btnTrans.UseVisualStyleBackColor = true;
             this.btnTrans.Click += new EventHandler(this.btnTrans_Click);
-            this.btnDesc.BaseColor = Color.FromArgb(0x18, 0x77, 0xb3);
+            this.btnDesc.BaseColor = Color.FromArgb(24, 119, 179);
             this.btnDesc.ForeColor = Color.White;
-            this.btnDesc.Location = new Point(0x84, 3);
+            this.btnDesc.Location = new Point(132, 3);
             this.btnDesc.Name = "btnDesc";
-            this.btnDesc.Size = new Size(60, 0x17);
-            this.btnDesc.TabIndex = 0x15;
+            this.btnDesc.Size = new Size(60, 23);
+            this.btnDesc.TabIndex = 21;
             this.btnDesc.Tag = "1";
             this.btnDesc.Text = "查看解析";
             this.btnDesc.UseVisualStyleBackColor = true;
             this.btnDesc.Click += new EventHandler(this.btnDesc_Click);
-            this.btnRemark.BaseColor = Color.FromArgb(0x18, 0x77, 0xb3);
+            this.btnRemark.BaseColor = Color.FromArgb(24, 119, 179);
             this.btnRemark.ForeColor = Color.White;
-            this.btnRemark.Location = new Point(0x42, 3);
+            this.btnRemark.Location = new Point(66, 3);
             this.btnRemark.Name = "btnRemark";
-            this.btnRemark.Size = new Size(60, 0x17);
+            this.btnRemark.Size = new Size(60, 23);
             this.btnRemark.TabIndex = 20;
             this.btnRemark.Tag = "1";
             this.btnRemark.Text = "标记";
             this.btnRemark.UseVisualStyleBackColor = true;
             this.btnRemark.Click += new EventHandler(this.btnRemark_Click);
-            this.btnMemo.BaseColor = Color.FromArgb(0x18, 0x77, 0xb3);
+            this.btnMemo.BaseColor = Color.FromArgb(24, 119, 179);
             this.btnMemo.ForeColor = Color.White;
             this.btnMemo.Location = new Point(0, 3);
             this.btnMemo.Name = "btnMemo";
-            this.btnMemo.Size = new Size(60, 0x17);
-            this.btnMemo.TabIndex = 0x13;
+            this.btnMemo.Size = new Size(60, 23);
+            this.btnMemo.TabIndex = 19;
             this.btnMemo.Text = "备注";
             this.btnMemo.UseVisualStyleBackColor = true;
             this.btnMemo.Click += new EventHandler(this.btnMemo_Click);
             this.pnlJX.Controls.Add(this.pnlBottom);
             this.pnlJX.Dock = DockStyle.Bottom;
-            this.pnlJX.Location = new Point(11, 0x27d);
+            this.pnlJX.Location = new Point(11, 637);
             this.pnlJX.Name = "pnlJX";
             this.pnlJX.Padding = new Padding(5);
-            this.pnlJX.Size = new Size(0x321, 0x5d);
+            this.pnlJX.Size = new Size(801, 93);
             this.pnlJX.TabIndex = 11;
             this.pnlBottom.BackColor = Color.Chocolate;
             this.pnlBottom.Controls.Add(this.panel11);
@@ -708,62 +708,62 @@ namespace ExamUi
             this.pnlBottom.Dock = DockStyle.Fill;
             this.pnlBottom.Location = new Point(5, 5);
             this.pnlBottom.Name = "pnlBottom";
-            this.pnlBottom.Size = new Size(0x317, 0x53);
+            this.pnlBottom.Size = new Size(791, 83);
             this.pnlBottom.TabIndex = 0;
             this.panel11.Controls.Add(this.webMemo);
             this.panel11.Dock = DockStyle.Fill;
-            this.panel11.Location = new Point(0x3e, 0);
+            this.panel11.Location = new Point(62, 0);
             this.panel11.Name = "panel11";
             this.panel11.Padding = new Padding(3);
-            this.panel11.Size = new Size(0x2d9, 0x53);
+            this.panel11.Size = new Size(729, 83);
             this.panel11.TabIndex = 1;
             this.webMemo.Dock = DockStyle.Fill;
             this.webMemo.Location = new Point(3, 3);
             this.webMemo.MinimumSize = new Size(20, 20);
             this.webMemo.Name = "webMemo";
-            this.webMemo.Size = new Size(0x2d3, 0x4d);
+            this.webMemo.Size = new Size(723, 77);
             this.webMemo.TabIndex = 0;
             this.panel7.Controls.Add(this.label4);
             this.panel7.Dock = DockStyle.Left;
             this.panel7.Location = new Point(0, 0);
             this.panel7.Name = "panel7";
-            this.panel7.Size = new Size(0x3e, 0x53);
+            this.panel7.Size = new Size(62, 83);
             this.panel7.TabIndex = 0;
             this.label4.Dock = DockStyle.Fill;
-            this.label4.Font = new Font("Microsoft YaHei", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.label4.Font = new Font("Microsoft YaHei", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.label4.ForeColor = Color.White;
             this.label4.Location = new Point(0, 0);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x3e, 0x53);
+            this.label4.Size = new Size(62, 83);
             this.label4.TabIndex = 1;
             this.label4.Text = "解\r\n析";
             this.label4.TextAlign = ContentAlignment.MiddleCenter;
-            this.label8.BackColor = Color.FromArgb(0xc9, 210, 0xd9);
+            this.label8.BackColor = Color.FromArgb(201, 210, 217);
             this.label8.Dock = DockStyle.Right;
-            this.label8.Location = new Point(0x32c, 11);
+            this.label8.Location = new Point(812, 11);
             this.label8.Name = "label8";
-            this.label8.Size = new Size(1, 0x2cf);
+            this.label8.Size = new Size(1, 719);
             this.label8.TabIndex = 9;
             this.label8.Text = "label8";
-            this.label7.BackColor = Color.FromArgb(0xc9, 210, 0xd9);
+            this.label7.BackColor = Color.FromArgb(201, 210, 217);
             this.label7.Dock = DockStyle.Bottom;
-            this.label7.Location = new Point(11, 0x2da);
+            this.label7.Location = new Point(11, 730);
             this.label7.Name = "label7";
-            this.label7.Size = new Size(0x322, 1);
+            this.label7.Size = new Size(802, 1);
             this.label7.TabIndex = 8;
             this.label7.Text = "label7";
-            this.label6.BackColor = Color.FromArgb(0xc9, 210, 0xd9);
+            this.label6.BackColor = Color.FromArgb(201, 210, 217);
             this.label6.Dock = DockStyle.Left;
             this.label6.Location = new Point(10, 11);
             this.label6.Name = "label6";
-            this.label6.Size = new Size(1, 0x2d0);
+            this.label6.Size = new Size(1, 720);
             this.label6.TabIndex = 7;
             this.label6.Text = "label6";
-            this.label5.BackColor = Color.FromArgb(0xc9, 210, 0xd9);
+            this.label5.BackColor = Color.FromArgb(201, 210, 217);
             this.label5.Dock = DockStyle.Top;
             this.label5.Location = new Point(10, 10);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0x323, 1);
+            this.label5.Size = new Size(803, 1);
             this.label5.TabIndex = 6;
             this.label5.Text = "label5";
             base.AutoScaleDimensions = new SizeF(6f, 12f);
@@ -771,7 +771,7 @@ namespace ExamUi
             this.BackColor = Color.Transparent;
             base.Controls.Add(this.panel1);
             base.Name = "ClozeQuestionControl2";
-            base.Size = new Size(0x337, 0x2e5);
+            base.Size = new Size(823, 741);
             base.Load += new EventHandler(this.ClozeQuestionControl2_Load);
             this.panel1.ResumeLayout(false);
             this.pnlMain.ResumeLayout(false);
@@ -827,7 +827,7 @@ namespace ExamUi
             try
             {
                 this.webContent.DocumentText = string.Format("<p><b>[{0}]&nbsp;第六部分：完形填空(第51～65题，每题l分，共15分)</b>", this.currentPaper.QH) + this.PList[currentPidIndex].getContent(this.connectStr3);
-                this.webTrans.DocumentText = string.Format("<p><b>全文翻译</b>", new object[0]) + this.PList[currentPidIndex].getTranslation(this.connectStr3);
+                this.webTrans.DocumentText = "<p><b>全文翻译</b>" + this.PList[currentPidIndex].getTranslation(this.connectStr3);
                 // Each new passage starts with the translation collapsed. The button's Text and
                 // Tag are reset so its next click opens the pane again.
                 this.splitContainer1.Panel2Collapsed = true;
@@ -842,9 +842,9 @@ namespace ExamUi
             }
             catch (Exception exception)
             {
-                MessageDialog dlg2 = new MessageDialog();
-                dlg2.message = "在加载该题目时发生异常！\n" + exception.Message;
-                dlg2.ShowDialog();
+                MessageDialog dlg = new MessageDialog();
+                dlg.message = "在加载该题目时发生异常！\n" + exception.Message;
+                dlg.ShowDialog();
             }
         }
 
@@ -865,9 +865,9 @@ namespace ExamUi
                     if (reader.HasRows)
                     {
                         reader.Read();
-                        // Numbering is offset by 0x33 (51), so index 0 shows "51. " and index 14
+                        // Numbering is offset by 51, so index 0 shows "51. " and index 14
                         // shows "65. ". This matches the 51–65 range in the passage header.
-                        this.lblTitle.Text = $"{(index + 0x33).ToString()}. ";
+                        this.lblTitle.Text = $"{(index + 51).ToString()}. ";
                         this.webMemo.DocumentText = Helper.EmptyContent;
                         this.btnDesc.Text = "查看解析";
                         this.btnDesc.Tag = 1;
@@ -970,10 +970,10 @@ namespace ExamUi
 
         private void SelectAnswer(object sender, EventArgs e)
         {
-            RadioButtonEx ex = sender as RadioButtonEx;
+            RadioButtonEx radioButton = sender as RadioButtonEx;
             // Each radio button's Tag is a one-letter string "A" to "D". Convert.ToChar turns it
             // into the char stored as the current question's answer.
-            this.QList[this.currentQidIndex].UserAnswer = Convert.ToChar(ex.Tag);
+            this.QList[this.currentQidIndex].UserAnswer = Convert.ToChar(radioButton.Tag);
         }
 
         private void setButtonStatus()
@@ -1139,7 +1139,7 @@ namespace ExamUi
             {
                 this.pbIsRight.Image = ExamUI.Properties.Resources.wrong;
             }
-            if ((this.QList[index].UserAnswer == '\0') || (this.QList[index].UserAnswer == 0))
+            if (this.QList[index].UserAnswer == '\0')
             {
                 this.lblErrInfo.Visible = true;
             }

@@ -396,7 +396,7 @@ namespace ExamUI
                 webContent.DocumentText = string.Format("<p><b>{2}&nbsp;第{0}题&nbsp;(共{1}题)</b>", 
                     (currentPidIndex+1).ToString(), PList.Count.ToString(), currentQgroup.GroupName)+ PList[currentPidIndex].getContent(connectStr3);
                 //2.根据当前的小题目号，显示当前小题目的文章翻译。
-                webTrans.DocumentText = string.Format("<p><b>全文翻译</b>") + PList[currentPidIndex].getTranslation(connectStr3);
+                webTrans.DocumentText = "<p><b>全文翻译</b>" + PList[currentPidIndex].getTranslation(connectStr3);
                 // The translation pane starts collapsed for every passage, and the button Tag is
                 // reset to match.
                 splitContainer1.Panel2Collapsed = true;
@@ -722,7 +722,7 @@ namespace ExamUI
             }
 
             //是否已经作答
-            if (QList[index].UserAnswer == 0 || QList[index].UserAnswer == 0)
+            if (QList[index].UserAnswer == 0)
             {
                 lblErrInfo.Visible = true;
             }

@@ -869,7 +869,7 @@ namespace ExamUi
 			try
 			{
 				this.webContent.DocumentText = string.Format("<p><b>[{0}]&nbsp;第三部分：概括大意与完成句子(第23～30题，每题1分，共8分)</b>", this.currentPaper.QH) + this.PList[currentPidIndex].getContent(this.connectStr3);
-				this.webTrans.DocumentText = string.Format("<p><b>全文翻译</b>", new object[0]) + this.PList[currentPidIndex].getTranslation(this.connectStr3);
+				this.webTrans.DocumentText = "<p><b>全文翻译</b>" + this.PList[currentPidIndex].getTranslation(this.connectStr3);
 				this.splitContainer1.Panel2Collapsed = true;
 				this.btnTrans.Text = "全文翻译";
 				// Each new passage starts with the translation hidden, and the button returns to
@@ -909,14 +909,14 @@ namespace ExamUi
 						this.webMemo.DocumentText = Helper.EmptyContent;
 						this.btnDesc.Text = "查看解析";
 						this.btnDesc.Tag = 1;
-						string text = oleDbDataReader["Q3_ChoiceType"].ToString();
-						if (text != null)
+						string choiceType = oleDbDataReader["Q3_ChoiceType"].ToString();
+						if (choiceType != null)
 						{
 							// Q3_ChoiceType selects which choice list belongs to the passage. Any
 							// other value leaves the previous title and ChoiceList in place.
-							if (!(text == "概括大意"))
+							if (!(choiceType == "概括大意"))
 							{
-								if (text == "完成句子")
+								if (choiceType == "完成句子")
 								{
 									// The shown number is the position within the current passage
 									// plus 23, so index 0 shows as 23 and index 7 as 30.
@@ -1357,11 +1357,11 @@ namespace ExamUi
 				(sender as Button).Text = "取消标识";
 				(sender as Button).Tag = 0;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageDialog frmDlg2 = new MessageDialog();
-				frmDlg2.message = "在标识该题目时发生异常！\n" + ex2.Message;
-				frmDlg2.ShowDialog();
+				MessageDialog frmDlg = new MessageDialog();
+				frmDlg.message = "在标识该题目时发生异常！\n" + ex.Message;
+				frmDlg.ShowDialog();
 			}
 		}
 

@@ -225,19 +225,19 @@ namespace ExamUI
                     cmd.CommandText = string.Format("select QID from dbo_qgroupItem where groupID = {0}",
                         groupID.ToString());
                     var dr = cmd.ExecuteReader();
-                    var list1 = new List<PInTest>();
+                    var groupPassages = new List<PInTest>();
                     PInTest p;
                     while (dr.Read())
                     {
                         p = new PInTest();
                         p.PID = Convert.ToInt32(dr["QID"].ToString());
                         p.QType = "Q4";
-                        list1.Add(p);
+                        groupPassages.Add(p);
                     }
                     dr.Close();
 
                     //顺序随机选择句子
-                    int count = list1.Count;
+                    int count = groupPassages.Count;
                     int idx;
                     var rndGen = new Random();
                     // This draws a random item from the remaining list, moves it to PList and
@@ -249,9 +249,9 @@ namespace ExamUI
                         idx = rndGen.Next(0, i + 1);
                         // Each question's sub-questions are fetched only when the question is
                         // drawn, which costs one extra query per question.
-                        list1[idx].getQInTest(this.connectStr3);
-                        PList.Add(list1[idx]);
-                        list1.RemoveAt(idx);
+                        groupPassages[idx].getQInTest(this.connectStr3);
+                        PList.Add(groupPassages[idx]);
+                        groupPassages.RemoveAt(idx);
                     }
                 }
             }
@@ -298,7 +298,7 @@ namespace ExamUI
                 webContent.DocumentText = string.Format("<p><b>{2}&nbsp;第{0}题&nbsp;(共{1}题)</b>",
                     (currentPidIndex + 1).ToString(), PList.Count.ToString(), currentQgroup.GroupName)
                                           + PList[currentPidIndex].getContent(this.connectStr3);
-                webTrans.DocumentText = string.Format("<p><b>全文翻译</b>")
+                webTrans.DocumentText = "<p><b>全文翻译</b>"
                                         + PList[currentPidIndex].getTranslation(this.connectStr3);
                 // Every new passage starts with the translation hidden, and the toggle Tag is
                 // reset to 1 so the next click shows it.
@@ -546,7 +546,7 @@ namespace ExamUI
             else
                 pbIsRight.Image = Resources.wrong;
 
-            if (QList[index].UserAnswer == 0 || QList[index].UserAnswer == default(char))
+            if (QList[index].UserAnswer == 0)
                 lblErrInfo.Visible = true;
             else
                 lblErrInfo.Visible = false;
