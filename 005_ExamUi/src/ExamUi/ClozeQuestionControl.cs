@@ -195,7 +195,7 @@ namespace ExamUi
                 }
             }
 
-            // The redo and submit modes restore the saved choice into the radio buttons. The
+            // The newdo and redo modes restore the saved choice into the radio buttons. The
             // review mode shows the marked-up answer instead.
             switch (mode)
             {
@@ -293,7 +293,7 @@ namespace ExamUi
                     Helper.setChoiceLabelRight(lbChC);           //显示该选项  黄色显示
                 else if (QList[index].StandardAnswer == 'C')
                     Helper.setChoiceLabelStandard(lbChC);
-                else Helper.setChoiceLabelError(lbChC);;
+                else Helper.setChoiceLabelError(lbChC);
             }
             else
             {
@@ -349,7 +349,7 @@ namespace ExamUi
                 }
                 else if (QList[index].StandardAnswer == 'F')
                     Helper.setChoiceLabelStandard(lbChF);
-                else Helper.setChoiceLabelError(lbChF);;
+                else Helper.setChoiceLabelError(lbChF);
             }
             else
             {

@@ -805,7 +805,7 @@ namespace ExamUi
 
         private void ClozeQuestionControl2_Load(object sender, EventArgs e)
         {
-            // The "查看答案" button is hidden in sequential exams (顺序考试).
+            // The "查看答案" button is hidden in exam mode (KS).
             if (this.examMode == ExamMode.KS)
             {
                 this.pnlSubmit.Visible = false;
@@ -978,8 +978,8 @@ namespace ExamUi
 
         private void setButtonStatus()
         {
-            // Only sequential exams (顺序考试) change button states here. In 集中考试 and any other mode
-            // the designer defaults remain.
+            // Only exam mode (KS) changes button states here. In practice mode (XL) and any other
+            // mode the designer defaults remain.
             switch (this.examMode)
             {
                 case ExamMode.KS:

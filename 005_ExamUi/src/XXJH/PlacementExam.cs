@@ -18,7 +18,7 @@ namespace XXJH
 
         public int PaperID { get; set; } // 试卷编号
 
-        public TestMode mode { get; set; } // 测试模式：学生、教师
+        public TestMode mode { get; set; } // 测试模式：做题、重做、查看
 
         public ExamMode ExamMode { get; set; } // 模式：考试、练习
 
@@ -166,17 +166,17 @@ namespace XXJH
         private void ShowQ2(int currentPIndex, int currentQIndex)
         {
             ClearPnlContent();
-            ExamUi.ReadingExamControl ks_q = new ExamUi.ReadingExamControl();
-            ks_q.currentPaper = this.currentPaper;
-            ks_q.connectStr = this.connectStr;
-            ks_q.connectStr2 = this.connectStr2;
-            ks_q.connectStr3 = this.connectStr3;
-            ks_q.examMode = this.ExamMode;
-            ks_q.mode = this.mode;
-            ks_q.currentPidIndex = currentPIndex;
-            ks_q.currentQidIndex = currentQIndex;
-            this.pnlContent.Controls.Add(ks_q);
-            ks_q.Dock = DockStyle.Fill;
+            ExamUi.ReadingExamControl ks_q2 = new ExamUi.ReadingExamControl();
+            ks_q2.currentPaper = this.currentPaper;
+            ks_q2.connectStr = this.connectStr;
+            ks_q2.connectStr2 = this.connectStr2;
+            ks_q2.connectStr3 = this.connectStr3;
+            ks_q2.examMode = this.ExamMode;
+            ks_q2.mode = this.mode;
+            ks_q2.currentPidIndex = currentPIndex;
+            ks_q2.currentQidIndex = currentQIndex;
+            this.pnlContent.Controls.Add(ks_q2);
+            ks_q2.Dock = DockStyle.Fill;
         }
 
         // 显示第3类题目
@@ -323,14 +323,14 @@ namespace XXJH
                 // passed on.
                 Panel p = (Panel)this.Parent;
                 p.Controls.Clear();
-                ExamUi.LNZT_Result ts2 = new ExamUi.LNZT_Result();
-                ts2.currentPaper = this.currentPaper;
-                ts2.connectStr = this.connectStr;
-                ts2.connectStr2 = this.connectStr2;
-                ts2.connectStr3 = this.connectStr3;
-                ts2.log = log;
-                p.Controls.Add(ts2);
-                ts2.Dock = DockStyle.Fill;
+                ExamUi.LNZT_Result lnztResult = new ExamUi.LNZT_Result();
+                lnztResult.currentPaper = this.currentPaper;
+                lnztResult.connectStr = this.connectStr;
+                lnztResult.connectStr2 = this.connectStr2;
+                lnztResult.connectStr3 = this.connectStr3;
+                lnztResult.log = log;
+                p.Controls.Add(lnztResult);
+                lnztResult.Dock = DockStyle.Fill;
                 this.Dispose();
             }
         }
