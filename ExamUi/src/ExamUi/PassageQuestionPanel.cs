@@ -914,7 +914,7 @@ namespace ExamUi
 						{
 							// Q3_ChoiceType selects which choice list belongs to the passage. Any
 							// other value leaves the previous title and ChoiceList in place.
-							if (!(choiceType == "概括大意"))
+							if (choiceType != "概括大意")
 							{
 								if (choiceType == "完成句子")
 								{
